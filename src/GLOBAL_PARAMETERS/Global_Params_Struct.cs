@@ -9,7 +9,7 @@ namespace GLOBAL_PARAMETERS
     /// <summary>
     /// Device-wide settings. The field order in Update_Params_Values and Get_Params_As_Binary_List
     /// must stay the same and match the unit's layout: three 4-byte values, five 2-byte values,
-    /// then thirteen single bytes, 45 bytes in total.
+    /// then thirteen single bytes, 35 bytes in total.
     /// </summary>
     class Global_Params_Struct
     {

@@ -13,9 +13,6 @@ using HISTOGRAM_PARAMETER;
 using RULES;
 using PARAMETERS;
 using PERIODIC_COMMAND_TO_SEND;
-using GLOBAL_VARS;
-using Microsoft.SqlServer.Server;
-using DEVICE_MAPPING_DEFINITIONS;
 
 namespace IniFile
 {
