@@ -83,11 +83,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = new System.Text.RegularExpressions.Regex("YY").Replace(Messages_List[Ind], (Msg_Indru).ToString(), 1);
+                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "1", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
                         } else {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "0", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
                         }
                     }
                 }
@@ -262,11 +262,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = new System.Text.RegularExpressions.Regex("YY").Replace(Messages_List[Ind], (Msg_Indru).ToString(), 1);
+                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "1", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
                         } else {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "0", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
                         }
                     }
                 }
@@ -631,11 +631,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = new System.Text.RegularExpressions.Regex("YY").Replace(Messages_List[Ind], (Msg_Indru).ToString(), 1);
+                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "1", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
                         } else {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "0", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
                         }
                     }
                 }
@@ -800,11 +800,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = new System.Text.RegularExpressions.Regex("YY").Replace(Messages_List[Ind], (Msg_Indru).ToString(), 1);
+                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "1", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
                         } else {
-                            Messages_List[Ind] = new System.Text.RegularExpressions.Regex("XX").Replace(Messages_List[Ind], "0", 1);
+                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
                         }
                     }
                 }

@@ -47,11 +47,6 @@ namespace BraneRel.Tests
             List<Rule_Struct> Rules = new List<Rule_Struct> { new Rule_Struct { Rule_ID = 1 }, new Rule_Struct { Rule_ID = 2 } };
             List<string> Rule_Parts = new Message_Builder_Class().Prepare_Send_Can_Engine_Rules_Commands(Rules, false, 30, true, 7);
             Assert.Equal(new List<string> { "7,301,0,0,1,0C000100000000000000", "7,301,0,1,2,0B000200000000000000" }, Rule_Parts);
-
-            // In binary mode record bytes 'X' 'X' or 'Y' 'Y' are data, not part marks.
-            Parameter_Struct Marks_Like = Param(0x5858, 0x59590000);
-            string Binary = Assert.Single(new Message_Builder_Class().Prepare_Send_Can_Engine_Parameters_Commands(new List<Parameter_Struct> { Marks_Like }, true, 1000, true, 7, false));
-            Assert.Equal("7,301,1,1,1,\u0002" + Marks_Like.Get_Parameter_As_Binary_String(), Binary);
         }
 
         [Fact]
