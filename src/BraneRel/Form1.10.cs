@@ -5,13 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Security.Permissions;
 
-using CAN_CONTROLER;
-using TEXT_TO_BIN;
-using MESSAGES_LIST;
-using REQUEST_SEND_CAN_EVENT_LIST;
-using PARAMETERS_HISTOGRAMS;
-using Client_Communication;
-using PARAMETER_EVENT;
 using CAN_Engine_Processor;
 using PERIODIC_COMMAND_TO_SEND;
 using HISTOGRAM_PARAMETER;

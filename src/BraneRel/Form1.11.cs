@@ -3,20 +3,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using connectivity_manager;
 
-using CHALLENGER_HW_INTERFACE;
 
 using PARAMETERS;
 using RULES;
 using HISTOGRAM_PARAMETER;
 using PERIODIC_COMMAND_TO_SEND;
 
-using Xml_Helper;
-using FORMAT_CONVERTOR;
-using Ini_Helper;
 using System.Collections.Generic;
-using Device_MIDS_Functions;
 
 namespace BraneRel
 {
@@ -38,7 +32,7 @@ namespace BraneRel
 
          foreach (DataGridViewRow row in this.Rules_Grid.Rows)
          {
-            rule_struct = RULES.Rule_Struct.Get_Rule_From_Row(row); 
+            rule_struct = new RULES.Rule_Struct().Get_Rule_From_Row(row); 
             
             if (rule_struct == null)
             {
@@ -154,7 +148,7 @@ namespace BraneRel
          {
             // Get_Parameter_From_Row returns null for a row it cannot parse, and the pattern match
             // then falls to the error message.
-            if (PARAMETERS.Parameter_Struct.Get_Parameter_From_Row(Parameters_Grid.Rows[selected_index]) is PARAMETERS.Parameter_Struct parameter_struct)
+            if (new PARAMETERS.Parameter_Struct().Get_Parameter_From_Row(Parameters_Grid.Rows[selected_index]) is PARAMETERS.Parameter_Struct parameter_struct)
             {
                List<Parameter_Struct> params_list = new List<Parameter_Struct>();
                params_list.Add(parameter_struct);
@@ -335,7 +329,7 @@ namespace BraneRel
          {
              // Get_Rule_From_Row is the same check Update_Rules_List uses for colouring, so a pink
              // row is refused here as well.
-             if (RULES.Rule_Struct.Get_Rule_From_Row(Rules_Grid.Rows[selected_index]) is RULES.Rule_Struct rule_struct)
+             if (new RULES.Rule_Struct().Get_Rule_From_Row(Rules_Grid.Rows[selected_index]) is RULES.Rule_Struct rule_struct)
              {
                  List<Rule_Struct> rules_list = new List<Rule_Struct>();
 
@@ -653,7 +647,7 @@ namespace BraneRel
         {
             // Row parsing decides validity. A row that does not convert gives null and leads to
             // the error message below.
-            if (PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object.Get_Command_To_Send_From_Row(Commands_To_Send_Grid.Rows[selected_index]) is 
+            if (new PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object().Get_Command_To_Send_From_Row(Commands_To_Send_Grid.Rows[selected_index]) is 
                     PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object command_to_send)
             {
                 List<Period_Cmd_Object> commands_to_send_on_can_list = new List<Period_Cmd_Object>();

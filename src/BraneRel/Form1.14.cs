@@ -113,6 +113,23 @@ namespace BraneRel
             return result;
         }
 
+        private byte Get_Command_To_Send_XOR_Value(Command_To_Send_Details_Object Data)
+        {
+            byte XOR = Data.Can_Type;
+            XOR ^= (byte)(Data.Arb_ID >> 24);
+            XOR ^= (byte)(Data.Arb_ID >> 16);
+            XOR ^= (byte)(Data.Arb_ID >> 8);
+            XOR ^= (byte)Data.Arb_ID;
+            XOR ^= Data.Length;
+            XOR ^= (byte)(Data.Data_Byte_1 ^ Data.Data_Byte_2 ^ Data.Data_Byte_3 ^ Data.Data_Byte_4);
+            XOR ^= (byte)(Data.Data_Byte_5 ^ Data.Data_Byte_6 ^ Data.Data_Byte_7 ^ Data.Data_Byte_8);
+            XOR ^= (byte)(Data.Total_Retries >> 8);
+            XOR ^= (byte)Data.Total_Retries;
+            XOR ^= (byte)(Data.Time_Interval >> 8);
+            XOR ^= (byte)Data.Time_Interval;
+            return XOR;
+        }
+
         /// <summary>
         /// Pushes a stored command back into the on-screen fields; a null argument leaves the
         /// fields untouched.

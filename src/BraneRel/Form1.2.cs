@@ -13,7 +13,7 @@ namespace BraneRel {
                 }
             }
         }
-        private void Dispose() {
+        private void Release_Form_Resources() {
             // Read once into a local so the null check and the call use the same reference.
             System.ComponentModel.IContainer components = this.components;
             if (components != null) {

@@ -548,7 +548,7 @@ namespace BraneRel
         /// </summary>
         private void Command_To_Send_Start_Sending_Button_Click(object sender, EventArgs e)
         {
-            PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object Tmp_Command_To_Send = Get_Command_To_Send_Details_From_GUI();
+            GLOBAL_STRUCTS.Command_To_Send_Details_Object Tmp_Command_To_Send = Get_Command_To_Send_Details_From_GUI();
             List<string> Temp_List;
 
             Reset_Communication_Variabels();

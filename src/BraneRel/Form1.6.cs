@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Forms;
 using IniFile;
 using ENET3_Manage;
-using APPLICATION_CONST;
 #endregion
 
     public partial class Form1 : System.Windows.Forms.Form
@@ -72,6 +71,7 @@ using APPLICATION_CONST;
             this.Histograms_List = new List<HISTOGRAM_PARAMETER.Histogram_Parameter_Struct>();
             this.Periodic_Commands_List = new List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object>();
             this.App_Settings = new APPLICATION_SETTINGS();
+            this.Message_Builder = new MESSAGE_BUILDER.Message_Builder_Class();
             this.Rules_Events_Data_List = new List<byte>();
             this.Params_Events_Data_List = new List<byte>();
             this.Histograms_Last_Values_Data_List = new List<byte>();

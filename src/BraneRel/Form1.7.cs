@@ -4,21 +4,13 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using CAN_Engine_Processor;
-using FMI_DTC;
 using GLOBAL_PARAMETERS;
 using PARAMETERS;
 using ENET3_Manage;
 using RULES;
 using HISTOGRAM_PARAMETER;
-using CAN_FRAMING;
-using DRIVER_BASE;
-using Shared.HyperLink;
-using ChartMemberRegistry;
-using ChartMemberBase;
-using ChartMember;
 using INCOMING_MESSAGE_PARSER;
 using PERIODIC_COMMAND_TO_SEND;
-using MATHEMATICAL_EXPRESSION;
 
 namespace BraneRel
 {
@@ -1035,7 +1027,7 @@ namespace BraneRel
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
 
-            if (MessageParserClass.Check_If_Message_Is_Match(ENET3.ADC_Response_Commands.DIAGNOSTIC_RESULT, Data_List, false) == true)
+            if (MessageParserClass.Check_If_Message_Is_Match(ENET3_Manage.ENET3.ADC_Response_Commands.DIAGNOSTIC_RESULT, Data_List, false) == true)
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
                 if ((MessageParserClass.Try_To_Parse_Message(Data_List, false, false) == true) && (MessageParserClass.Binary_Result_List.Count >= 4))
@@ -1062,7 +1054,7 @@ namespace BraneRel
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
 
-            if (MessageParserClass.Check_If_Message_Is_Match(ENET3.ADC_Response_Commands.VIN_NUMBER_RESPONSE, Data_List, false) == true)
+            if (MessageParserClass.Check_If_Message_Is_Match(ENET3_Manage.ENET3.ADC_Response_Commands.VIN_NUMBER_RESPONSE, Data_List, false) == true)
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 

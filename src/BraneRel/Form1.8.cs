@@ -643,7 +643,7 @@ namespace BraneRel
         private void Process_Recieved_Version_Upgrade_Message()
         {
             ushort Data_Numer ;
-            IniFile.VERSION_UPGRADE_INI Upgrade_INI_File = null;
+            IniFile.VERSION_UPGRADE_INI Upgrade_INI_File = new IniFile.VERSION_UPGRADE_INI();
 
             if (ENET3.Incoming_Data_Buffer.Count == 4)
             {
@@ -663,8 +663,6 @@ namespace BraneRel
                 {
                     Set_Button_States(true); //We need the ability to stop the upgrade version
                     Status_Label.Text = "Start Version Upgrade";
-                    // This call is made on Upgrade_INI_File, which is declared null in this method
-                    // and never assigned before the call.
                     ENET3.Send_Version_Upgrade_Array(Upgrade_INI_File.Get_Block_Data(Data_Numer, Vesrion_Upgrade_Section_Name, Vesrion_Upgrade_File_Name), PortConection);
                 }
                 else if (Data_Numer == 65535)

@@ -9,10 +9,10 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Params_List()
 		{
-			global::PARAMETERS.Parameter_Struct parameter_Struct = null;
+			global::PARAMETERS.Parameter_Struct parameter_Struct = new global::PARAMETERS.Parameter_Struct();
 			this.Params_List.Clear();
 			this.Rules_Params_List_Box.Items.Clear();
-			global::System.Collections.IEnumerator enumerator = this.Parameters_Grid.Rows.GetEnumerator();
+			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Parameters_Grid.Rows).GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
@@ -57,9 +57,9 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Periodic_Commands_To_Send_List()
 		{
-			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = null;
+			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object();
 			this.Periodic_Commands_List.Clear();
-			global::System.Collections.IEnumerator enumerator = this.Commands_To_Send_Grid.Rows.GetEnumerator();
+			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Commands_To_Send_Grid.Rows).GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
@@ -578,7 +578,7 @@ namespace BraneRel
 
 		private global::System.Windows.Forms.DataGridViewRow Get_Parameter_Event_Row_From_Parameter_ID(ushort Parameter_ID)
 		{
-			global::System.Collections.IEnumerator enumerator = this.Parameters_Events_Grid.Rows.GetEnumerator();
+			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Parameters_Events_Grid.Rows).GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
@@ -614,7 +614,7 @@ namespace BraneRel
 
 		private global::System.Windows.Forms.DataGridViewRow Get_Rule_Event_Row_From_Rule_ID(ushort Rule_ID, ushort Event_ID)
 		{
-			global::System.Collections.IEnumerator enumerator = this.Rules_Events_Grid.Rows.GetEnumerator();
+			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Rules_Events_Grid.Rows).GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())

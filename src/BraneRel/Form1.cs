@@ -610,10 +610,10 @@ namespace BraneRel {
         /// </summary>
         private System.Collections.Generic.List<BraneRel.Histogram_Object> Histograms_Objects_List;
         private ENET3_Manage.Enet3_Manager ENET3;
-        private System.Collections.Generic.List<BraneRel.PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object> Periodic_Commands_List;
-        private System.Collections.Generic.List<BraneRel.PARAMETERS.Parameter_Struct> Params_List;
-        private System.Collections.Generic.List<BraneRel.HISTOGRAM_PARAMETER.Histogram_Parameter_Struct> Histograms_List;
-        private System.Collections.Generic.List<BraneRel.RULES.Rule_Struct> Rules_List;
+        private System.Collections.Generic.List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object> Periodic_Commands_List;
+        private System.Collections.Generic.List<PARAMETERS.Parameter_Struct> Params_List;
+        private System.Collections.Generic.List<HISTOGRAM_PARAMETER.Histogram_Parameter_Struct> Histograms_List;
+        private System.Collections.Generic.List<RULES.Rule_Struct> Rules_List;
         private System.Collections.Generic.List<string> Commands_List;
         /// <summary>
         /// Each inner list holds the bytes of one received message as its own sequence. Removing or
