@@ -90,7 +90,7 @@ namespace BraneRel
       /// </summary>
       private void InitializeComponent()
         {
-         System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager (typeof (Build_Parameter_BitMask_Filter_Dlg));
+         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager (typeof (Build_Parameter_BitMask_Filter_Dlg));
          System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
          System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
          this.Cancell_Button = new System.Windows.Forms.Button();
