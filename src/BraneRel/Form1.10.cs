@@ -824,13 +824,13 @@ namespace BraneRel
                         comboCell.Value = comboCell.Items[0];
                     }
                     // The top five bits of Parameter_Flags map to columns 14-18, most significant
-                    // bit first. Column 14 takes no mask, so it is 0 or 1 only when the flags fit
-                    // in eight bits. Example: flags 0xA8 gives 1,0,1,0,1.
-                    Parameters_Grid[14, Row].Value = ( Params_To_Add_List[i].Parameter_Flags >> 7 );
-                    Parameters_Grid[15, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 6 ) & 0x01 );
-                    Parameters_Grid[16, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 5 ) & 0x01 );
-                    Parameters_Grid[17, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 4 ) & 0x01 );
-                    Parameters_Grid[18, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 3 ) & 0x01 );
+                    // bit first, as bools: Mono's check box cell shows only a bool as checked.
+                    // Example: flags 0xA8 gives true,false,true,false,true.
+                    Parameters_Grid[14, Row].Value = ( Params_To_Add_List[i].Parameter_Flags >> 7 ) != 0;
+                    Parameters_Grid[15, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 6 ) & 0x01 ) != 0;
+                    Parameters_Grid[16, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 5 ) & 0x01 ) != 0;
+                    Parameters_Grid[17, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 4 ) & 0x01 ) != 0;
+                    Parameters_Grid[18, Row].Value = ( ( Params_To_Add_List[i].Parameter_Flags >> 3 ) & 0x01 ) != 0;
                     Parameters_Grid[19, Row].Value = Params_To_Add_List[i].Send_Parameter_Time_Interval.ToString();
                     i++;
                 }
