@@ -79,9 +79,9 @@ namespace ENET3_Manage
             Send_Frame_To_Comm(Port, new List<byte> { Is_Ack ? ACK : NCK });
         }
 
-        public void Send_Version_Upgrade_Array(List<byte> Block_Data, SerialPort Port)
+        public void Send_Version_Upgrade_Array(byte[] Block_Data, SerialPort Port)
         {
-            Send_Frame_To_Comm(Port, Block_Data);
+            Send_Frame_To_Comm(Port, new List<byte>(Block_Data));
         }
 
         public bool Is_Ack_Recieved()
