@@ -307,7 +307,7 @@ static class Unit
         }
     }
 
-    // After its special ACK, 307 sends events made from what the stand-in keeps.
+    // After its special ACK, 307 sends events made from what the stand-in keeps, then a DTC raw row and the VIN.
     static void Dashboard(int Id, int Mode)
     {
         uint Time = (uint)(DateTime.Now - Started).TotalSeconds;
@@ -358,6 +358,12 @@ static class Unit
         else Seen.AddRange(new byte[] { 0, 1 });
         Add_Number(Seen, 1, 4);
         Event(Id, 426, Mode, Seen);
+
+        // 423 one single-frame DTC raw row: special configuration ID 1, then the row's bytes.
+        Event(Id, 423, Mode, new List<byte> { 1, 0x12, 0x34, 0x56 });
+
+        // 412 the VIN.
+        Event(Id, 412, Mode, new List<byte>(Encoding.ASCII.GetBytes(VIN)));
     }
 
     static void Event(int Id, int Type, int Mode, List<byte> Payload)

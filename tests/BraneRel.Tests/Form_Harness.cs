@@ -24,6 +24,8 @@ namespace BraneRel.Tests
         public readonly List<Form> Dialogs = new List<Form>();
         /// <summary>The file a file dialog chooses; null cancels it.</summary>
         public string File_To_Choose;
+        /// <summary>The button a MessageBox answers with; None closes it.</summary>
+        public DialogResult Message_Answer = DialogResult.None;
         private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly System.Windows.Forms.Timer Closer = new System.Windows.Forms.Timer { Interval = 20 };
 
@@ -56,6 +58,11 @@ namespace BraneRel.Tests
                 if (Text_Field != null)
                 {
                     Messages.Add((string)Text_Field.GetValue(Open_Form));
+                    if (Message_Answer != DialogResult.None)
+                    {
+                        Open_Form.DialogResult = Message_Answer;
+                        return;
+                    }
                 }
                 else if (File_Dialog == null)
                 {
