@@ -552,7 +552,7 @@ namespace BraneRel
             List<string> Temp_List;
 
             Reset_Communication_Variabels();
-            if (Send_Data_Binary_CheckBox.Checked == true)
+            if (Tmp_Command_To_Send != null && Send_Data_Binary_CheckBox.Checked == true)
             {
                 // The two trailing false arguments are the same in both encodings; only the binary
                 // flag differs.
@@ -560,7 +560,7 @@ namespace BraneRel
                                                                                           true,
                                                                                          0,false,false));
             }
-            else
+            else if (Tmp_Command_To_Send != null)
             {
                 Commands_List.Add(Message_Builder.Prepare_Start_To_Send_Message_Command(Tmp_Command_To_Send,
                                                                                           false,

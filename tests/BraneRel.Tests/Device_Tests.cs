@@ -238,6 +238,7 @@ namespace BraneRel.Tests
         {
             using (Form_Harness Window = Connect())
             {
+                Assert.Equal("Invalid Command Data, Can't Send Command.", Run(Window, "Command_To_Send_Start_Sending_Button_Click"));
                 Window.Get<NumericUpDown>("Command_To_Send_Arb_ID_Numeric").Value = 0x18FEF100;
                 Assert.Equal("Succsessfully Send Command To Start Transsmit Messages On Canbus.", Run(Window, "Command_To_Send_Start_Sending_Button_Click"));
             }
