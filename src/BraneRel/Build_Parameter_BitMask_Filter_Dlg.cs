@@ -651,7 +651,7 @@ namespace BraneRel
 
         Bits_Grid.Columns.Clear();
 
-        // Builds 71 columns: 64 bit columns in groups of 8, each group followed by a 1-pixel
+        // Builds 71 columns: 64 bit columns in groups of 8, each group followed by a 2-pixel
         // separator except the last. The loop runs 71 times, so no separator follows bit 63. Bit n
         // ends up in column n + n / 8.
         for (uint i = 9 * 8 - 1; i > 0;  i--)
@@ -663,7 +663,8 @@ namespace BraneRel
               Col = new DataGridViewTextBoxColumn();
               Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
               Col.HeaderText = "";
-              Col.Width = 1;
+              Col.MinimumWidth = 2;
+              Col.Width = 2;
               Col.Name = "Seperator_Col" + ColCount.ToString();
               Col.ReadOnly = true;
               Col.Resizable = DataGridViewTriState.False;

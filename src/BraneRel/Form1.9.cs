@@ -9,7 +9,7 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Params_List()
 		{
-			global::PARAMETERS.Parameter_Struct parameter_Struct = new global::PARAMETERS.Parameter_Struct();
+			global::PARAMETERS.Parameter_Struct parameter_Struct = null;
 			this.Params_List.Clear();
 			this.Rules_Params_List_Box.Items.Clear();
 			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Parameters_Grid.Rows).GetEnumerator();
@@ -18,7 +18,7 @@ namespace BraneRel
 				while (enumerator.MoveNext())
 				{
 					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					parameter_Struct = parameter_Struct.Get_Parameter_From_Row(dataGridViewRow);
+					parameter_Struct = new global::PARAMETERS.Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
 					if (parameter_Struct == null)
 					{
 						global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
@@ -57,7 +57,7 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Periodic_Commands_To_Send_List()
 		{
-			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object();
+			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = null;
 			this.Periodic_Commands_List.Clear();
 			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Commands_To_Send_Grid.Rows).GetEnumerator();
 			try
@@ -65,7 +65,7 @@ namespace BraneRel
 				while (enumerator.MoveNext())
 				{
 					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					period_Cmd_Object = period_Cmd_Object.Get_Command_To_Send_From_Row(dataGridViewRow);
+					period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
 					if (period_Cmd_Object == null)
 					{
 						global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);

@@ -24,6 +24,10 @@ namespace BraneRel.Tests
         public readonly List<Form> Dialogs = new List<Form>();
         /// <summary>The file a file dialog chooses; null cancels it.</summary>
         public string File_To_Choose;
+        /// <summary>The button a question box answers with (Yes, Retry...); None closes it (Cancel).</summary>
+        public DialogResult Answer = DialogResult.None;
+        /// <summary>Acts on each recorded dialog as a user would, and must close it (e.g. by its approve button).</summary>
+        public Action<Form> On_Dialog;
         private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly System.Windows.Forms.Timer Closer = new System.Windows.Forms.Timer { Interval = 20 };
 
@@ -56,10 +60,20 @@ namespace BraneRel.Tests
                 if (Text_Field != null)
                 {
                     Messages.Add((string)Text_Field.GetValue(Open_Form));
+                    if (Answer != DialogResult.None)
+                    {
+                        Open_Form.DialogResult = Answer;
+                        return;
+                    }
                 }
                 else if (File_Dialog == null)
                 {
                     Dialogs.Add(Open_Form);
+                    if (On_Dialog != null)
+                    {
+                        On_Dialog(Open_Form);
+                        return;
+                    }
                 }
                 Open_Form.Close();
                 return;
@@ -85,7 +99,8 @@ namespace BraneRel.Tests
             }
             catch (TargetInvocationException Error)
             {
-                throw Error.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(Error.InnerException).Throw();
+                throw;
             }
         }
 

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using PARAMETERS;
+using Xunit;
+
+namespace BraneRel.Tests
+{
+    public class Parameters_Tab_Tests
+    {
+        static readonly Color Pink = Color.FromArgb(255, 192, 192);
+
+        static void Edit(Form_Harness Window, int Column, int Row, object Value)
+        {
+            Window.Get<DataGridView>("Parameters_Grid")[Column, Row].Value = Value;
+            Window.Call("On_Params_Grid_End_Edit", null, new DataGridViewCellEventArgs(Column, Row));
+        }
+
+        static T Find<T>(Form Dialog, string Name) where T : Control
+        {
+            return (T)Dialog.Controls.Find(Name, true)[0];
+        }
+
+        [Fact]
+        public void New_Row_Is_Pink_Until_Valid_Then_Counted_With_Its_Scale_Factor()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Parameters_Grid");
+                Window.Click("Add_New_Param_Button_Click");
+                Assert.Equal(1, Grid.RowCount);
+                Assert.Equal(Pink, Grid.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal("0", Window.Get<Label>("Total_Valid_Params_Label").Text);
+
+                Edit(Window, 0, 0, "Speed");
+                Edit(Window, 1, 0, "1A");
+                Edit(Window, 2, 0, "CF00400");
+                Edit(Window, 6, 0, "8");
+                Edit(Window, 9, 0, "2.5");
+                Assert.Equal(new object[] { "5", "2", "2.500" }, Main_Window_Tests.Row(Grid, 0).GetRange(7, 3));
+                Assert.Equal(Color.FromArgb(64, 64, 64), Grid.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal("1", Window.Get<Label>("Total_Valid_Params_Label").Text);
+                Assert.Equal(new object[] { "Speed" }, new List<object>(Cast(Window.Get<ListBox>("Rules_Params_List_Box").Items)));
+                Assert.Equal(5u, Window.Get<List<Parameter_Struct>>("Params_List")[0].Multiplying);
+
+                // The nearest ratio of numbers below 1000 when none is exact.
+                Edit(Window, 9, 0, "3.14159265");
+                Assert.Equal(new object[] { "355", "113", "3.142" }, Main_Window_Tests.Row(Grid, 0).GetRange(7, 3));
+            }
+        }
+
+        static IEnumerable<object> Cast(System.Collections.IEnumerable Items)
+        {
+            foreach (object Item in Items)
+            {
+                yield return Item;
+            }
+        }
+
+        [Fact]
+        public void A_Pink_Row_Does_Not_Stop_The_Rows_After_It_And_Rows_Are_Removed()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Parameters_Grid");
+                Window.Call("Add_Parameters_To_Grid", new List<Parameter_Struct>
+                {
+                    new Parameter_Struct("No Header", 0x10, 0, 0, 100, 0, 8, 1, 1, 0, 0, 0, 0, 0, 0, 0, 60),
+                    new Parameter_Struct("Wide", 0x11, 0x100, 0, 100, 0, 33, 1, 1, 0, 0, 0, 0, 0, 0, 0, 60),
+                    new Parameter_Struct("Good", 0x12, 0x100, 0, 100, 511, 32, 1, 1, 0, 0, 0, 0, 0, 0, 0, 60),
+                });
+                Assert.Equal(Pink, Grid.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal(Pink, Grid.Rows[1].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.FromArgb(64, 64, 64), Grid.Rows[2].DefaultCellStyle.BackColor);
+                Assert.Equal("1", Window.Get<Label>("Total_Valid_Params_Label").Text);
+
+                // Removing asks first; No keeps the row, Yes removes it and its name from the rule editor.
+                Grid.CurrentCell = Grid[0, 2];
+                Window.Click("Remove_Parameter_Button_Click");
+                Assert.Equal(3, Grid.RowCount);
+                Window.Answer = DialogResult.Yes;
+                Window.Click("Remove_Parameter_Button_Click");
+                Assert.Equal(2, Grid.RowCount);
+                Assert.Empty(Window.Get<ListBox>("Rules_Params_List_Box").Items);
+                Assert.Equal("0", Window.Get<Label>("Total_Valid_Params_Label").Text);
+            }
+        }
+
+        [Fact]
+        public void Header_Id_Double_Click_Opens_The_Dialog_With_The_Row_And_Takes_A_Rule()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Parameters_Grid");
+                Window.Call("Fill_Rules_For_Debug", null, EventArgs.Empty);
+                Window.Call("Add_Parameters_To_Grid", new List<Parameter_Struct> { new Parameter_Struct("Speed", 0x1A, 0xCF00400, 0, 100, 24, 16, 1, 1, 0, 0x0C04, 0x5, 0, 0x80, 0, 0, 60) });
+
+                Window.On_Dialog = Dialog =>
+                {
+                    Assert.Equal("CF00400", Find<TextBox>(Dialog, "Header_ID_Textbox").Text);
+                    Assert.Equal(24, Find<NumericUpDown>(Dialog, "Start_Bit_Numeric").Value);
+                    Assert.Equal(16, Find<NumericUpDown>(Dialog, "Bit_Count_Numeric").Value);
+                    Find<RadioButton>(Dialog, "Rule_Radio").Checked = true;
+                    DataGridView Rules = Find<DataGridView>(Dialog, "Rules_Grid");
+                    Assert.Equal(100, Rules.RowCount);
+                    Rules.CurrentCell = Rules[0, 2];
+                    Find<Button>(Dialog, "Approve_Button").PerformClick();
+                };
+                Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(2, 0));
+                Assert.IsType<Build_Header_ID_Dlg>(Assert.Single(Window.Dialogs));
+                Assert.Equal(new object[] { "Test Rule No :3", "1A", "85010003", "0", "100", "0", "32" }, Main_Window_Tests.Row(Grid, 0).GetRange(0, 7));
+                Assert.Equal(new object[] { false, true }, Main_Window_Tests.Row(Grid, 0).GetRange(14, 2));
+                Assert.Equal(0x85010003u, Window.Get<List<Parameter_Struct>>("Params_List")[0].Header_ID);
+                Assert.Equal(0x40, Window.Get<List<Parameter_Struct>>("Params_List")[0].Parameter_Flags);
+
+                // The bit-mask column opens the filter dialog with the row's mask and value.
+                Window.On_Dialog = Dialog => Find<Button>(Dialog, "OK_Button").PerformClick();
+                Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(11, 0));
+                Assert.IsType<Build_Parameter_BitMask_Filter_Dlg>(Window.Dialogs[1]);
+                Assert.Equal(new object[] { "C04", "5" }, Main_Window_Tests.Row(Grid, 0).GetRange(11, 2));
+                Assert.Empty(Window.Messages);
+            }
+        }
+    }
+}

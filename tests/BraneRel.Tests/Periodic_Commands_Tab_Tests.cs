@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using PERIODIC_COMMAND_TO_SEND;
+using Xunit;
+
+namespace BraneRel.Tests
+{
+    public class Periodic_Commands_Tab_Tests
+    {
+        static readonly Color Pink = Color.FromArgb(255, 192, 192);
+
+        [Fact]
+        public void Command_Rows_Are_Added_Validated_And_Removed()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Commands_To_Send_Grid");
+                List<Period_Cmd_Object> Commands = Window.Get<List<Period_Cmd_Object>>("Periodic_Commands_List");
+                Window.Click("Add_Command_Button_Click");
+                Window.Click("Add_Command_Button_Click");
+                Assert.Equal(new object[] { "0", "", "Standard CAN (11 Bit ID)", "0", "0", "0", "00" }, Main_Window_Tests.Row(Grid, 0).GetRange(0, 7));
+                Assert.Equal(Pink, Grid.Rows[1].DefaultCellStyle.BackColor);
+
+                // The second row made valid while the first stays pink.
+                foreach (KeyValuePair<int, object> Cell in new Dictionary<int, object> { { 0, "5" }, { 2, "FD CAN (29 Bit ID)" }, { 3, "18DA00F1" }, { 4, "8" }, { 5, "1000" }, { 6, "2F" } })
+                {
+                    Grid[Cell.Key, 1].Value = Cell.Value;
+                    Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(Cell.Key, 1));
+                }
+                Assert.Equal(Pink, Grid.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.FromArgb(64, 64, 64), Grid.Rows[1].DefaultCellStyle.BackColor);
+                Period_Cmd_Object Command = Assert.Single(Commands);
+                Assert.Equal(new object[] { 5, 3, 0x18DA00F1u, 8, 1000u, 0x2F }, new object[] { (int)Command.ID, (int)Command.CAN_Type, Command.Header_ID, (int)Command.Length, Command.Time_Interval, (int)Command.Data_Byte_1 });
+                Assert.Equal("1", Window.Get<Label>("Total_Valid_Commands_Label").Text);
+
+                // A length over 8 is refused.
+                Grid[4, 1].Value = "9";
+                Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(4, 1));
+                Assert.Empty(Commands);
+                Grid[4, 1].Value = "8";
+                Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(4, 1));
+
+                // Command 0 goes without a question; another asks, and only Yes removes it.
+                Grid.CurrentCell = Grid[0, 0];
+                Window.Click("Remove_Command_Button_Click");
+                Assert.Equal(1, Grid.RowCount);
+                Grid.CurrentCell = Grid[0, 0];
+                Window.Click("Remove_Command_Button_Click");
+                Assert.Equal(1, Grid.RowCount);
+                Window.Answer = DialogResult.Yes;
+                Window.Click("Remove_Command_Button_Click");
+                Assert.Equal(0, Grid.RowCount);
+                Assert.Empty(Commands);
+                Assert.Equal(2, Window.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void Eleventh_Command_Is_Refused()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                Window.Call("Fill_Debug_Commands_To_Send", null, EventArgs.Empty);
+                Window.Click("Add_Command_Button_Click");
+                Assert.Equal(new[] { "Software Support In Maximum 10 Periodic Commands To Send !!!" }, Window.Messages);
+                Assert.Equal(10, Window.Get<DataGridView>("Commands_To_Send_Grid").RowCount);
+            }
+        }
+    }
+}
