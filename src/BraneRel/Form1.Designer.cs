@@ -4063,7 +4063,6 @@ namespace BraneRel {
             this.Column6.Name = "Column6";
             this.Column6.Width = 70;
             this.Column6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.Column6.ReadOnly = true;
             // 
             // Column_Divide
             // 

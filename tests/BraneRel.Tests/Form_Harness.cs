@@ -127,6 +127,15 @@ namespace BraneRel.Tests
             return true;
         }
 
+        /// <summary>Types Text into a grid cell as a user does: begin the edit, type, end it (CellEndEdit runs).</summary>
+        public static void Type_In_Cell(DataGridView Grid, int Column, int Row, string Text)
+        {
+            Grid.CurrentCell = Grid[Column, Row];
+            Assert.True(Grid.BeginEdit(true), "cell " + Column + " can't be edited");
+            Grid.EditingControl.Text = Text;
+            Grid.EndEdit();
+        }
+
         private static FieldInfo Find_Field(string Name)
         {
             return typeof(Form1).GetField(Name, Hidden);

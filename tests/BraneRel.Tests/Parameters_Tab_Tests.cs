@@ -11,10 +11,9 @@ namespace BraneRel.Tests
     {
         static readonly Color Pink = Color.FromArgb(255, 192, 192);
 
-        static void Edit(Form_Harness Window, int Column, int Row, object Value)
+        static void Edit(Form_Harness Window, int Column, int Row, string Text)
         {
-            Window.Get<DataGridView>("Parameters_Grid")[Column, Row].Value = Value;
-            Window.Call("On_Params_Grid_End_Edit", null, new DataGridViewCellEventArgs(Column, Row));
+            Form_Harness.Type_In_Cell(Window.Get<DataGridView>("Parameters_Grid"), Column, Row, Text);
         }
 
         static T Find<T>(Form Dialog, string Name) where T : Control

@@ -24,10 +24,10 @@ namespace BraneRel.Tests
                 Assert.Equal(Pink, Grid.Rows[1].DefaultCellStyle.BackColor);
 
                 // The second row made valid while the first stays pink.
-                foreach (KeyValuePair<int, object> Cell in new Dictionary<int, object> { { 0, "5" }, { 2, "FD CAN (29 Bit ID)" }, { 3, "18DA00F1" }, { 4, "8" }, { 5, "1000" }, { 6, "2F" } })
+                Grid[2, 1].Value = "FD CAN (29 Bit ID)";
+                foreach (KeyValuePair<int, string> Cell in new Dictionary<int, string> { { 0, "5" }, { 3, "18DA00F1" }, { 4, "8" }, { 5, "1000" }, { 6, "2F" } })
                 {
-                    Grid[Cell.Key, 1].Value = Cell.Value;
-                    Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(Cell.Key, 1));
+                    Form_Harness.Type_In_Cell(Grid, Cell.Key, 1, Cell.Value);
                 }
                 Assert.Equal(Pink, Grid.Rows[0].DefaultCellStyle.BackColor);
                 Assert.Equal(Color.FromArgb(64, 64, 64), Grid.Rows[1].DefaultCellStyle.BackColor);
@@ -36,11 +36,9 @@ namespace BraneRel.Tests
                 Assert.Equal("1", Window.Get<Label>("Total_Valid_Commands_Label").Text);
 
                 // A length over 8 is refused.
-                Grid[4, 1].Value = "9";
-                Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(4, 1));
+                Form_Harness.Type_In_Cell(Grid, 4, 1, "9");
                 Assert.Empty(Commands);
-                Grid[4, 1].Value = "8";
-                Window.Call("On_Commnds_To_Send_Grid_End_Edit", null, new DataGridViewCellEventArgs(4, 1));
+                Form_Harness.Type_In_Cell(Grid, 4, 1, "8");
 
                 // Command 0 goes without a question; another asks, and only Yes removes it.
                 Grid.CurrentCell = Grid[0, 0];
