@@ -40,20 +40,12 @@ namespace BraneRel.Tests
                 Assert.Equal(new object[] { "5", "2", "2.500" }, Main_Window_Tests.Row(Grid, 0).GetRange(7, 3));
                 Assert.Equal(Color.FromArgb(64, 64, 64), Grid.Rows[0].DefaultCellStyle.BackColor);
                 Assert.Equal("1", Window.Get<Label>("Total_Valid_Params_Label").Text);
-                Assert.Equal(new object[] { "Speed" }, new List<object>(Cast(Window.Get<ListBox>("Rules_Params_List_Box").Items)));
+                Assert.Equal("Speed", Assert.Single(Window.Get<ListBox>("Rules_Params_List_Box").Items));
                 Assert.Equal(5u, Window.Get<List<Parameter_Struct>>("Params_List")[0].Multiplying);
 
                 // The nearest ratio of numbers below 1000 when none is exact.
                 Edit(Window, 9, 0, "3.14159265");
                 Assert.Equal(new object[] { "355", "113", "3.142" }, Main_Window_Tests.Row(Grid, 0).GetRange(7, 3));
-            }
-        }
-
-        static IEnumerable<object> Cast(System.Collections.IEnumerable Items)
-        {
-            foreach (object Item in Items)
-            {
-                yield return Item;
             }
         }
 
