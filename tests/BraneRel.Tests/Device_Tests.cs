@@ -55,7 +55,7 @@ namespace BraneRel.Tests
             Window.Get<ComboBox>("ComComboBox").SelectedItem = Unit_Fixture.Port;
             Window.Click("ConnectButton_Click");
             Assert.True(Window.Run_Until(() => Window.Messages.Contains("The Device Is Connected"), 10000));
-            Window.Message_Answer = DialogResult.Yes;
+            Window.Answer = DialogResult.Yes;
             return Window;
         }
 
