@@ -519,7 +519,7 @@ namespace IniFile
             return Result;
         }
 
-        private List<string> Get_Sections_Names(string Path)
+        internal List<string> Get_Sections_Names(string Path)
         {
             int i;
             string[] Sections;

@@ -20,19 +20,7 @@ namespace IniFile
         /// </summary>
         public List<string> Get_Sections_Names(string Path)
         {
-            List<string> Temp = new List<string>();
-            byte[] buffer = new byte[10000];
-            int r;
-            string[] Sections;
-
-            r = Module1.GetPrivateProfileSectionNames(buffer, 10000, Path);
-            Sections = Encoding.Default.GetString(buffer, 0, r).Split('\0');
-            // The last element is the empty text after the final '\0'.
-            for (int i = 0; i < Sections.Length - 1; i++)
-            {
-                Temp.Add(Sections[i]);
-            }
-            return Temp;
+            return new APPLICATION_SETTINGS().Get_Sections_Names(Path);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using GLOBAL_PARAMETERS;
 using GLOBAL_STRUCTS;
 using HISTOGRAM_PARAMETER;
@@ -14,15 +13,6 @@ namespace BraneRel.Tests
 {
     public class Application_Settings_Tests
     {
-        // Every public field of a settings object, as text, in declaration order.
-        static List<string> Fields(object Item)
-        {
-            List<string> Values = new List<string>();
-            foreach (FieldInfo Field in Item.GetType().GetFields())
-                if (Field.FieldType.IsPrimitive || Field.FieldType == typeof(string))
-                    Values.Add(Field.Name + "=" + Field.GetValue(Item));
-            return Values;
-        }
 
         [Fact]
         public void Saved_File_Loads_Back_Every_Value()
@@ -52,15 +42,15 @@ namespace BraneRel.Tests
 
             Assert.Equal(0, Errors);
             Assert.Equal(2, Params.Count);
-            Assert.Equal(Fields(P1), Fields(Params[0]));
-            Assert.Equal(Fields(P2), Fields(Params[1]));
-            Assert.Equal(Fields(Rule), Fields(Assert.Single(Rules)));
-            Assert.Equal(Fields(Hist), Fields(Assert.Single(Hists)));
+            Assert.Equal(Form_Harness.Fields(P1), Form_Harness.Fields(Params[0]));
+            Assert.Equal(Form_Harness.Fields(P2), Form_Harness.Fields(Params[1]));
+            Assert.Equal(Form_Harness.Fields(Rule), Form_Harness.Fields(Assert.Single(Rules)));
+            Assert.Equal(Form_Harness.Fields(Hist), Form_Harness.Fields(Assert.Single(Hists)));
             Assert.Equal(new List<string> { "1A2B Engine Speed", "C1 Coolant" },
                          Hists[0].Connected_Parameters_List.ConvertAll(p => p.Parameter_ID.ToString("X") + " " + p.Parameter_Name));
-            Assert.Equal(Fields(Periodic), Fields(Assert.Single(Periodics)));
-            Assert.Equal(Fields(Global), Fields(Loaded_Global));
-            Assert.Equal(Fields(Command), Fields(Loaded_Command));
+            Assert.Equal(Form_Harness.Fields(Periodic), Form_Harness.Fields(Assert.Single(Periodics)));
+            Assert.Equal(Form_Harness.Fields(Global), Form_Harness.Fields(Loaded_Global));
+            Assert.Equal(Form_Harness.Fields(Command), Form_Harness.Fields(Loaded_Command));
         }
 
         [Fact]

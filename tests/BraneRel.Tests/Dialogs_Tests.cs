@@ -10,11 +10,6 @@ namespace BraneRel.Tests
     [Collection("WinForms")]
     public class Dialogs_Tests
     {
-        private static T Find<T>(Form Dialog, string Name) where T : Control
-        {
-            return (T)Dialog.Controls.Find(Name, true)[0];
-        }
-
         private static Parameter_Struct Param(string Name, ushort ID)
         {
             return new Parameter_Struct(Name, ID, 0, 0, 0, 0, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0);
@@ -28,9 +23,9 @@ namespace BraneRel.Tests
             using (Show_Simple_Params_Dlg Dialog = new Show_Simple_Params_Dlg(Params))
             {
                 Dialog.Show();
-                DataGridView Grid = Find<DataGridView>(Dialog, "Params_Grid");
+                DataGridView Grid = Form_Harness.Find<DataGridView>(Dialog, "Params_Grid");
                 Grid.CurrentCell = Grid.Rows[1].Cells[0];
-                Find<Button>(Dialog, "Approve_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
 
                 Assert.Equal(DialogResult.Cancel, Dialog.DialogResult);
                 Assert.True(Dialog.User_Click_On_Approve_Button);
@@ -41,7 +36,7 @@ namespace BraneRel.Tests
             using (Show_Simple_Params_Dlg Dialog = new Show_Simple_Params_Dlg(Params))
             {
                 Dialog.Show();
-                Find<Button>(Dialog, "Cancell_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Cancell_Button").PerformClick();
                 Assert.Equal(DialogResult.Cancel, Dialog.DialogResult);
                 Assert.False(Dialog.User_Click_On_Approve_Button);
             }
@@ -49,7 +44,7 @@ namespace BraneRel.Tests
             using (Show_Simple_Params_Dlg Dialog = new Show_Simple_Params_Dlg(new List<Parameter_Struct>()))
             {
                 Dialog.Show();
-                Find<Button>(Dialog, "Approve_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
                 Assert.True(Dialog.User_Click_On_Approve_Button);
                 Assert.Equal(0xFFFF, Dialog.Choosen_Param_ID);
             }
@@ -67,10 +62,10 @@ namespace BraneRel.Tests
             using (Build_Header_ID_Dlg Dialog = new Build_Header_ID_Dlg(Rules, 0x18FEF100, 8, 16))
             {
                 Dialog.Show();
-                Find<RadioButton>(Dialog, "Rule_Radio").Checked = true;
-                DataGridView Grid = Find<DataGridView>(Dialog, "Rules_Grid");
+                Form_Harness.Find<RadioButton>(Dialog, "Rule_Radio").Checked = true;
+                DataGridView Grid = Form_Harness.Find<DataGridView>(Dialog, "Rules_Grid");
                 Grid.CurrentCell = Grid.Rows[1].Cells[0];
-                Find<Button>(Dialog, "Approve_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
 
                 Assert.Equal(DialogResult.Cancel, Dialog.DialogResult);
                 Assert.True(Dialog.User_Click_On_Approve_Button);
@@ -83,7 +78,7 @@ namespace BraneRel.Tests
             using (Build_Header_ID_Dlg Dialog = new Build_Header_ID_Dlg(Rules, 0x18FEF100, 8, 16))
             {
                 Dialog.Show();
-                Find<Button>(Dialog, "Approve_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
 
                 Assert.True(Dialog.User_Click_On_Approve_Button);
                 Assert.Equal(0x18FEF100u, Dialog.Result_ID);
@@ -95,7 +90,7 @@ namespace BraneRel.Tests
             using (Build_Header_ID_Dlg Dialog = new Build_Header_ID_Dlg(Rules, 0x18FEF100, 8, 16))
             {
                 Dialog.Show();
-                Find<Button>(Dialog, "Cancell_Button").PerformClick();
+                Form_Harness.Find<Button>(Dialog, "Cancell_Button").PerformClick();
                 Assert.Equal(DialogResult.Cancel, Dialog.DialogResult);
                 Assert.False(Dialog.User_Click_On_Approve_Button);
                 Assert.Equal(uint.MaxValue, Dialog.Result_ID);

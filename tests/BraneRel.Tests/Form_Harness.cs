@@ -141,6 +141,21 @@ namespace BraneRel.Tests
             return typeof(Form1).GetField(Name, Hidden);
         }
 
+        public static T Find<T>(Form Dialog, string Name) where T : Control
+        {
+            return (T)Dialog.Controls.Find(Name, true)[0];
+        }
+
+        /// <summary>Every public field of a settings object, as text, in declaration order.</summary>
+        public static List<string> Fields(object Item)
+        {
+            List<string> Values = new List<string>();
+            foreach (FieldInfo Field in Item.GetType().GetFields())
+                if (Field.FieldType.IsPrimitive || Field.FieldType == typeof(string))
+                    Values.Add(Field.Name + "=" + Field.GetValue(Item));
+            return Values;
+        }
+
         public static string Temp_File(string Extension)
         {
             return Path.Combine(Path.GetTempPath(), "BraneRel_Test_" + Guid.NewGuid().ToString("N") + Extension);

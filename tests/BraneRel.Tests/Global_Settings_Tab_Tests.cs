@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using GLOBAL_PARAMETERS;
 using Xunit;
 
@@ -7,15 +6,6 @@ namespace BraneRel.Tests
 {
     public class Global_Settings_Tab_Tests
     {
-        static List<string> Fields(object Item)
-        {
-            List<string> Values = new List<string>();
-            foreach (FieldInfo Field in Item.GetType().GetFields())
-            {
-                Values.Add(Field.Name + "=" + Field.GetValue(Item));
-            }
-            return Values;
-        }
 
         [Fact]
         public void Global_Settings_Go_To_The_Tab_And_Back_Unchanged()
@@ -34,9 +24,9 @@ namespace BraneRel.Tests
             };
             using (Form_Harness Window = new Form_Harness())
             {
-                Assert.Equal(Fields(new Global_Params_Struct()), Fields(Window.Call("Get_Global_Parameters_Object_From_GUI")));
+                Assert.Equal(Form_Harness.Fields(new Global_Params_Struct()), Form_Harness.Fields(Window.Call("Get_Global_Parameters_Object_From_GUI")));
                 Window.Call("Set_Global_Parameters_Values_On_Gui_From_Object", Sent);
-                Assert.Equal(Fields(Sent), Fields(Window.Call("Get_Global_Parameters_Object_From_GUI")));
+                Assert.Equal(Form_Harness.Fields(Sent), Form_Harness.Fields(Window.Call("Get_Global_Parameters_Object_From_GUI")));
 
                 // Ticking OBD processing switches silent mode off and locks it.
                 Window.Get<System.Windows.Forms.CheckBox>("Process_OBD_Canbus_CheckBox").Checked = true;

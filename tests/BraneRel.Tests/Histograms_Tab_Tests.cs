@@ -8,11 +8,6 @@ namespace BraneRel.Tests
 {
     public class Histograms_Tab_Tests
     {
-        static T Find<T>(Form Dialog, string Name) where T : Control
-        {
-            return (T)Dialog.Controls.Find(Name, true)[0];
-        }
-
         // Fills the settings panel as a user types them (the related parameters straight into their grid).
         static void Settings(Form_Harness Window, string ID, int Columns, params string[] Related_IDs)
         {
@@ -40,10 +35,10 @@ namespace BraneRel.Tests
                 // Each choice opens the dialog on the window's parameters; approve takes the chosen row.
                 Window.On_Dialog = Dialog =>
                 {
-                    DataGridView Params = Find<DataGridView>(Dialog, "Params_Grid");
+                    DataGridView Params = Form_Harness.Find<DataGridView>(Dialog, "Params_Grid");
                     Assert.Equal(100, Params.RowCount);
                     Params.CurrentCell = Params[0, 9];
-                    Find<Button>(Dialog, "Approve_Button").PerformClick();
+                    Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
                 };
                 Window.Click("Add_Main_Parameter_To_Histogram_Button_Click");
                 Assert.Equal("A", Window.Get<TextBox>("Histogram_Main_Parameter_ID_Textbox").Text);

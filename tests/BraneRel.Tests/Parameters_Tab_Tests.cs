@@ -16,11 +16,6 @@ namespace BraneRel.Tests
             Form_Harness.Type_In_Cell(Window.Get<DataGridView>("Parameters_Grid"), Column, Row, Text);
         }
 
-        static T Find<T>(Form Dialog, string Name) where T : Control
-        {
-            return (T)Dialog.Controls.Find(Name, true)[0];
-        }
-
         [Fact]
         public void New_Row_Is_Pink_Until_Valid_Then_Counted_With_Its_Scale_Factor()
         {
@@ -89,14 +84,14 @@ namespace BraneRel.Tests
 
                 Window.On_Dialog = Dialog =>
                 {
-                    Assert.Equal("CF00400", Find<TextBox>(Dialog, "Header_ID_Textbox").Text);
-                    Assert.Equal(24, Find<NumericUpDown>(Dialog, "Start_Bit_Numeric").Value);
-                    Assert.Equal(16, Find<NumericUpDown>(Dialog, "Bit_Count_Numeric").Value);
-                    Find<RadioButton>(Dialog, "Rule_Radio").Checked = true;
-                    DataGridView Rules = Find<DataGridView>(Dialog, "Rules_Grid");
+                    Assert.Equal("CF00400", Form_Harness.Find<TextBox>(Dialog, "Header_ID_Textbox").Text);
+                    Assert.Equal(24, Form_Harness.Find<NumericUpDown>(Dialog, "Start_Bit_Numeric").Value);
+                    Assert.Equal(16, Form_Harness.Find<NumericUpDown>(Dialog, "Bit_Count_Numeric").Value);
+                    Form_Harness.Find<RadioButton>(Dialog, "Rule_Radio").Checked = true;
+                    DataGridView Rules = Form_Harness.Find<DataGridView>(Dialog, "Rules_Grid");
                     Assert.Equal(100, Rules.RowCount);
                     Rules.CurrentCell = Rules[0, 2];
-                    Find<Button>(Dialog, "Approve_Button").PerformClick();
+                    Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
                 };
                 Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(2, 0));
                 Assert.IsType<Build_Header_ID_Dlg>(Assert.Single(Window.Dialogs));
@@ -106,7 +101,7 @@ namespace BraneRel.Tests
                 Assert.Equal(0x40, Window.Get<List<Parameter_Struct>>("Params_List")[0].Parameter_Flags);
 
                 // The bit-mask column opens the filter dialog with the row's mask and value.
-                Window.On_Dialog = Dialog => Find<Button>(Dialog, "OK_Button").PerformClick();
+                Window.On_Dialog = Dialog => Form_Harness.Find<Button>(Dialog, "OK_Button").PerformClick();
                 Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(11, 0));
                 Assert.IsType<Build_Parameter_BitMask_Filter_Dlg>(Window.Dialogs[1]);
                 Assert.Equal(new object[] { "C04", "5" }, Main_Window_Tests.Row(Grid, 0).GetRange(11, 2));
