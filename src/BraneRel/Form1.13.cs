@@ -487,6 +487,8 @@ namespace BraneRel
 					rulesDetails.Add(ruleDetails);
 				}
 				Build_Header_ID_Dlg headerDialog = new Build_Header_ID_Dlg(rulesDetails, headerID, startBit, bitCount);
+				// The double-click left the cell in edit mode: end it, or its editor commits the old text over the result.
+				this.Parameters_Grid.EndEdit();
 				if (headerDialog.ShowDialog(this) == DialogResult.Cancel)
 				{
 					if (headerDialog.User_Click_On_Approve_Button == approved)
@@ -547,6 +549,7 @@ namespace BraneRel
 					{
 					}
 					Build_Parameter_BitMask_Filter_Dlg bitMaskDialog = new Build_Parameter_BitMask_Filter_Dlg(bitMask, filterValue);
+					this.Parameters_Grid.EndEdit();
 					// This dialog signals acceptance with OK, unlike the header and parameter
 					// dialogs, which use Cancel plus an approve flag.
 					if (bitMaskDialog.ShowDialog(this) == DialogResult.OK)
@@ -554,6 +557,7 @@ namespace BraneRel
 						this.Parameters_Grid[11, e.RowIndex].Value = bitMaskDialog.Result_Bit_Mask.ToString("X");
 						this.Parameters_Grid[12, e.RowIndex].Value = bitMaskDialog.Result_Value.ToString("X");
 						this.Parameters_Grid.CurrentCell = this.Parameters_Grid[10, e.RowIndex];
+						this.Update_Params_List();
 					}
 				}
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using PARAMETERS;
 using Xunit;
@@ -73,6 +74,14 @@ namespace BraneRel.Tests
             }
         }
 
+        /// <summary>A double-click as Mono gives it: the cell is left in edit mode, then CellDoubleClick runs.</summary>
+        static void Double_Click(Form_Harness Window, DataGridView Grid, int Column)
+        {
+            Grid.CurrentCell = Grid[Column, 0];
+            Assert.True(Grid.BeginEdit(true));
+            Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(Column, 0));
+        }
+
         [Fact]
         public void Header_Id_Double_Click_Opens_The_Dialog_With_The_Row_And_Takes_A_Rule()
         {
@@ -93,18 +102,29 @@ namespace BraneRel.Tests
                     Rules.CurrentCell = Rules[0, 2];
                     Form_Harness.Find<Button>(Dialog, "Approve_Button").PerformClick();
                 };
-                Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(2, 0));
+                Double_Click(Window, Grid, 2);
                 Assert.IsType<Build_Header_ID_Dlg>(Assert.Single(Window.Dialogs));
                 Assert.Equal(new object[] { "Test Rule No :3", "1A", "85010003", "0", "100", "0", "32" }, Main_Window_Tests.Row(Grid, 0).GetRange(0, 7));
                 Assert.Equal(new object[] { false, true }, Main_Window_Tests.Row(Grid, 0).GetRange(14, 2));
                 Assert.Equal(0x85010003u, Window.Get<List<Parameter_Struct>>("Params_List")[0].Header_ID);
                 Assert.Equal(0x40, Window.Get<List<Parameter_Struct>>("Params_List")[0].Parameter_Flags);
 
-                // The bit-mask column opens the filter dialog with the row's mask and value.
-                Window.On_Dialog = Dialog => Form_Harness.Find<Button>(Dialog, "OK_Button").PerformClick();
-                Window.Call("On_Parameter_Header_ID_Double_Click", null, new DataGridViewCellEventArgs(11, 0));
+                // The bit-mask column opens the filter dialog with the row's mask and value; bits 4 to 11 of 0x05F0 give mask 0408, value 5F.
+                Window.On_Dialog = Dialog =>
+                {
+                    DataGridView Bits = Form_Harness.Find<DataGridView>(Dialog, "Bits_Grid");
+                    Assert.Equal("1", Bits[13, 0].Value);
+                    Form_Harness.Find<NumericUpDown>(Dialog, "Byte_0_Numeric").Value = 0xF0;
+                    Form_Harness.Find<NumericUpDown>(Dialog, "Byte_1_Numeric").Value = 0x05;
+                    Bits.ClearSelection();
+                    Bits[4, 0].Selected = Bits[12, 0].Selected = true;
+                    typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Bits, new object[] { EventArgs.Empty });
+                    Form_Harness.Find<Button>(Dialog, "OK_Button").PerformClick();
+                };
+                Double_Click(Window, Grid, 11);
                 Assert.IsType<Build_Parameter_BitMask_Filter_Dlg>(Window.Dialogs[1]);
-                Assert.Equal(new object[] { "C04", "5" }, Main_Window_Tests.Row(Grid, 0).GetRange(11, 2));
+                Assert.Equal(new object[] { "408", "5F" }, Main_Window_Tests.Row(Grid, 0).GetRange(11, 2));
+                Assert.Equal(new[] { 0x408, 0x5F }, new int[] { Window.Get<List<Parameter_Struct>>("Params_List")[0].Filter_Mask, Window.Get<List<Parameter_Struct>>("Params_List")[0].Filter_Value });
                 Assert.Empty(Window.Messages);
             }
         }
