@@ -83,11 +83,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "0");
                         }
                     }
                 }
@@ -262,11 +262,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "0");
                         }
                     }
                 }
@@ -631,11 +631,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "0");
                         }
                     }
                 }
@@ -800,11 +800,11 @@ using System.Drawing.Imaging;
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
                         Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Messages_List[Ind].Replace("YY", (Msg_Indru).ToString());
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "1");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
-                            Messages_List[Ind] = Messages_List[Ind].Replace("XX", "0");
+                            Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "0");
                         }
                     }
                 }
@@ -896,6 +896,12 @@ using System.Drawing.Imaging;
         }
 
         //----------------------------------------
+
+        // Replaces only the first Mark: the part marks stand in the header, before payload bytes that may look like them.
+        private static string Replace_Mark(string Message, string Mark, string Value) {
+            int Pos = Message.IndexOf(Mark, StringComparison.Ordinal);
+            return Message.Substring(0, Pos) + Value + Message.Substring(Pos + Mark.Length);
+        }
 
         private string Get_Byte_As_String_Hex(byte Data) {
             // Always returns exactly two uppercase hex digits, such as 10 as "0A" and 255 as "FF".

@@ -141,6 +141,24 @@ namespace BraneRel.Tests
         }
 
         [Fact]
+        public void Binary_Mode_Keeps_Record_Bytes_That_Look_Like_The_Part_Marks()
+        {
+            using (Form_Harness Window = Connect())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Parameters_Grid");
+                Window.Get<CheckBox>("Send_Data_Binary_CheckBox").Checked = true;
+                Window.Call("Add_Parameters_To_Grid", new List<PARAMETERS.Parameter_Struct> { new PARAMETERS.Parameter_Struct("Marks", 0x5858, 0x18FE5959, 0, 100, 0, 8, 1, 1, 0, 0, 0, 0, 0, 0, 0, 60) });
+                List<object> Sent = Main_Window_Tests.Row(Grid, 0);
+                Run(Window, "Send_Params_Button_Click");
+                Window.Call("On_Params_Grid_Right_Click_Selected", Window.Get<ToolStripMenuItem>("Delete_All_Parameters_Local_Only"), EventArgs.Empty);
+                Assert.StartsWith("Succsessfully Finished To Load Parameters", Run(Window, "Load_Parameters_Button_Click"));
+                // The unit keeps no names: every other cell comes back as it was sent.
+                Assert.Equal(Sent.Skip(1), Main_Window_Tests.Row(Grid, 0).Skip(1));
+                Assert.Equal(0x18FE5959u, Assert.Single(Window.Get<List<PARAMETERS.Parameter_Struct>>("Params_List")).Header_ID);
+            }
+        }
+
+        [Fact]
         public void Global_Settings_Send_Load_And_Defaults()
         {
             using (Form_Harness Window = Connect())
