@@ -395,9 +395,16 @@ namespace BraneRel
 				this.Change_Edit_Rule_TextBox_State(false);
 				global::System.Collections.Generic.List<global::RULES.Rule_Struct> list = new global::System.Collections.Generic.List<global::RULES.Rule_Struct>();
 				global::RULES.Rule_Struct rule_Struct = new global::RULES.Rule_Struct();
-				// The new ID is the row count plus one, so it depends on the current rows. With 4
-				// rows the new rule gets ID 5.
-				rule_Struct.Rule_ID = (ushort)(this.Rules_Grid.RowCount + 1);
+				// The new ID is one above the highest ID in the grid, so no row holds it.
+				rule_Struct.Rule_ID = 1;
+				foreach (global::System.Windows.Forms.DataGridViewRow row in this.Rules_Grid.Rows)
+				{
+					ushort rowID;
+					if (ushort.TryParse((string)row.Cells[0].Value, out rowID) && rowID >= rule_Struct.Rule_ID)
+					{
+						rule_Struct.Rule_ID = (ushort)(rowID + 1);
+					}
+				}
 				rule_Struct.Rule_Name = "Unknown Rule Name";
 				rule_Struct.Event_ID_When_Rule_Become_True = 0;
 				rule_Struct.Event_ID_When_Rule_Become_False = 0;

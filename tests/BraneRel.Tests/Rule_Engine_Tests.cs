@@ -83,6 +83,31 @@ namespace BraneRel.Tests
         }
 
         [Fact]
+        public void A_New_Rule_Takes_An_ID_Above_The_Highest_After_A_Removal()
+        {
+            using (Form_Harness Window = New_Window())
+            {
+                DataGridView Grid = Window.Get<DataGridView>("Rules_Grid");
+                foreach (string Equation in new[] { "[Speed] > 0", "[Brake] > 0", "[Speed] = 0", "[Brake] != 0" })
+                {
+                    if (Grid.RowCount == 3)
+                    {
+                        Grid.CurrentCell = Grid[0, 1];
+                        Window.Answer = DialogResult.Yes;
+                        Window.Click("Remove_Rule_Button_Click");
+                    }
+                    Window.Click("Add_Rule_Button_Click");
+                    Compile(Window, Equation);
+                    Window.Click("Add_Rule_Button_Click");
+                }
+                Assert.Equal(3, Grid.RowCount);
+                Assert.Equal(new object[] { "1", "3", "4" }, new[] { Grid[0, 0].Value, Grid[0, 1].Value, Grid[0, 2].Value });
+                Assert.Equal("[Speed] = 0", Grid[6, 1].Value);
+                Assert.Equal("3", Window.Get<Label>("Total_Valid_Rules_Label").Text);
+            }
+        }
+
+        [Fact]
         public void Rules_That_Cannot_Be_Sent_Show_Have_Error_And_Are_Not_Added()
         {
             using (Form_Harness Window = New_Window())
