@@ -832,6 +832,7 @@ namespace BraneRel {
             // 
             this.Total_Valid_Rules_Label.Location = new System.Drawing.Point (516, 23);
             this.Total_Valid_Rules_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Valid_Rules_Label.AutoSize = true;
             this.Total_Valid_Rules_Label.DoubleClick += new System.EventHandler (this.Fill_Rules_For_Debug);
             this.Total_Valid_Rules_Label.Text = "0";
             this.Total_Valid_Rules_Label.Name = "Total_Valid_Rules_Label";
@@ -1462,6 +1463,7 @@ namespace BraneRel {
             // 
             this.Total_Valid_Commands_Label.Location = new System.Drawing.Point (501, 23);
             this.Total_Valid_Commands_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Valid_Commands_Label.AutoSize = true;
             this.Total_Valid_Commands_Label.DoubleClick += new System.EventHandler (this.Fill_Debug_Commands_To_Send);
             this.Total_Valid_Commands_Label.Text = "0";
             this.Total_Valid_Commands_Label.Name = "Total_Valid_Commands_Label";
@@ -1763,6 +1765,7 @@ namespace BraneRel {
             // 
             this.Total_Valid_Histograms_Label.Location = new System.Drawing.Point (694, 11);
             this.Total_Valid_Histograms_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Valid_Histograms_Label.AutoSize = true;
             this.Total_Valid_Histograms_Label.DoubleClick += new System.EventHandler (this.Fill_Histograms_For_Debug);
             this.Total_Valid_Histograms_Label.Text = "0";
             this.Total_Valid_Histograms_Label.Name = "Total_Valid_Histograms_Label";
@@ -2202,6 +2205,7 @@ namespace BraneRel {
             // 
             this.Total_Parameters_Event_Count_Label.Location = new System.Drawing.Point (837, 23);
             this.Total_Parameters_Event_Count_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Parameters_Event_Count_Label.AutoSize = true;
             this.Total_Parameters_Event_Count_Label.Text = "0";
             this.Total_Parameters_Event_Count_Label.Name = "Total_Parameters_Event_Count_Label";
             this.Total_Parameters_Event_Count_Label.ForeColor = System.Drawing.Color.Blue;
@@ -2727,6 +2731,7 @@ namespace BraneRel {
             // 
             this.Total_Histograms_Event_Count_Label.Location = new System.Drawing.Point (686, 11);
             this.Total_Histograms_Event_Count_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Histograms_Event_Count_Label.AutoSize = true;
             this.Total_Histograms_Event_Count_Label.DoubleClick += new System.EventHandler (this.Fill_Demo_Histograms_Last_Values);
             this.Total_Histograms_Event_Count_Label.Text = "0";
             this.Total_Histograms_Event_Count_Label.Name = "Total_Histograms_Event_Count_Label";
@@ -2859,6 +2864,7 @@ namespace BraneRel {
             // 
             this.One_Column_Range_Result.Location = new System.Drawing.Point (134, 188);
             this.One_Column_Range_Result.Size = new System.Drawing.Size (20, 20);
+            this.One_Column_Range_Result.AutoSize = true;
             this.One_Column_Range_Result.Text = "0";
             this.One_Column_Range_Result.Name = "One_Column_Range_Result";
             // 
@@ -3491,6 +3497,7 @@ namespace BraneRel {
             // 
             this.Total_Fault_Codes_Count_Label.Location = new System.Drawing.Point (971, 23);
             this.Total_Fault_Codes_Count_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Fault_Codes_Count_Label.AutoSize = true;
             this.Total_Fault_Codes_Count_Label.Text = "0";
             this.Total_Fault_Codes_Count_Label.Name = "Total_Fault_Codes_Count_Label";
             this.Total_Fault_Codes_Count_Label.ForeColor = System.Drawing.Color.Blue;
@@ -3879,6 +3886,7 @@ namespace BraneRel {
             // 
             this.Total_Rules_Event_Count_Label.Location = new System.Drawing.Point (604, 23);
             this.Total_Rules_Event_Count_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Rules_Event_Count_Label.AutoSize = true;
             this.Total_Rules_Event_Count_Label.Text = "0";
             this.Total_Rules_Event_Count_Label.Name = "Total_Rules_Event_Count_Label";
             this.Total_Rules_Event_Count_Label.ForeColor = System.Drawing.Color.Blue;
@@ -3937,6 +3945,7 @@ namespace BraneRel {
             // 
             this.Total_Valid_Params_Label.Location = new System.Drawing.Point (561, 23);
             this.Total_Valid_Params_Label.Size = new System.Drawing.Size (20, 20);
+            this.Total_Valid_Params_Label.AutoSize = true;
             this.Total_Valid_Params_Label.DoubleClick += new System.EventHandler (this.Fill_Params_For_Debug);
             this.Total_Valid_Params_Label.Text = "0";
             this.Total_Valid_Params_Label.Name = "Total_Valid_Params_Label";

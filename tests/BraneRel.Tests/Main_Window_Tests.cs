@@ -155,6 +155,17 @@ namespace BraneRel.Tests
                 Assert.Equal(10, Window.Get<Panel>("Active_Histograms_Panel").Controls.Count);
                 Assert.Equal("Test 11;Test 12;Test 13;Test 14;Test 15;", Window.Get<DataGridView>("Histogram_Grid").Rows[4].Cells[7].Value);
                 Assert.Empty(Window.Messages);
+
+                // The labels that show numbers show all of them: 100, 100 and a column range of 2000.
+                Window.Get<NumericUpDown>("Start_Histogram_Range_Numeric").Value = 0;
+                Window.Get<NumericUpDown>("Histogram_Total_Columns_Numeric").Value = 2;
+                Window.Get<NumericUpDown>("End_Histogram_Range_Numeric").Value = 3999;
+                foreach (string Label_Name in new[] { "Total_Valid_Params_Label", "Total_Valid_Rules_Label", "One_Column_Range_Result" })
+                {
+                    Label Number = Window.Get<Label>(Label_Name);
+                    Assert.True(Number.Width >= Number.PreferredWidth, Label_Name + " cuts " + Number.Text);
+                }
+                Assert.Equal("2000", Window.Get<Label>("One_Column_Range_Result").Text);
             }
         }
     }
