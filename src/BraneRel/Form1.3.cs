@@ -267,6 +267,10 @@ namespace BraneRel
 					Rules_Events_Grid.Rows.Clear();
 					Fault_Codes_Grid.Rows.Clear();
 					Clear_All_Histogram_Objects_From_GUI();
+					Total_Histograms_Event_Count_Label.Text = "0";
+					Total_Parameters_Event_Count_Label.Text = "0";
+					Total_Rules_Event_Count_Label.Text = "0";
+					Total_Fault_Codes_Count_Label.Text = "0";
 					
 					Global_Params = new GLOBAL_PARAMETERS.Global_Params_Struct();
 					Comm_Details = new GLOBAL_STRUCTS.Command_To_Send_Details_Object();

@@ -345,6 +345,7 @@ namespace BraneRel
 
 										Histo_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
 										Histo_Data.Histogram_ID = Histo_ID;
+										Histo_Data.Histogram_Report_Message_Type = History_Message_Type;
 										One_Py_Rule_Offset += 2;
 										Histo_Data.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(Histo_ID);
 										Histo_Data.Histogram_Total_Columns = (byte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
@@ -484,6 +485,7 @@ namespace BraneRel
 											Temp_Description = Language.ToString("X");
 										}
 
+										Total_Valid_Lines++;
 										int Rule_Index = Fault_Codes_Grid.Rows.Add();
 										Event_Row = Fault_Codes_Grid.Rows[Rule_Index];
 										Event_Row.Cells[0].Value = Temp_ID;

@@ -46,13 +46,22 @@ namespace BraneRel.Tests
             string Path = Log(Events);
             using (Form_Harness Window = Window_With_Log(Path))
             {
-                Assert.StartsWith("Process File With ", Assert.Single(Window.Messages));
+                Assert.Equal("Process File With 4 Events Succssesfully", Assert.Single(Window.Messages));
                 Assert.Equal(new object[] { "3", "Unknown Rule Name", "BEEF", "300", "5", "10:00:00" }, Main_Window_Tests.Row(Window.Get<DataGridView>("Rules_Events_Grid"), 0));
                 Assert.Equal(new object[] { "C1", "Unknown Parameter Name", "Regular", "-200", "10:00:01", "Periodic Report" }, Main_Window_Tests.Row(Window.Get<DataGridView>("Parameters_Events_Grid"), 0));
                 Assert.Equal(new object[] { "4123", "C0123", "Fault Code Added" }, Main_Window_Tests.Row(Window.Get<DataGridView>("Fault_Codes_Grid"), 0).GetRange(0, 3));
                 Histogram_Object View = (Histogram_Object)Assert.Single(Window.Get<Panel>("Active_Histograms_Panel").Controls);
                 Assert.Equal(new List<string> { "0,10,100", "1,20,200" }, View.Get_Object_To_Save_To_File().GetRange(2, 2));
-                Assert.Equal("1", Window.Get<Label>("Total_Histograms_Event_Count_Label").Text);
+                Assert.Equal("Report Type: 408", View.Controls.Find("Report_Type_Label", true)[0].Text);
+                string[] Counts = { "Total_Rules_Event_Count_Label", "Total_Parameters_Event_Count_Label", "Total_Histograms_Event_Count_Label", "Total_Fault_Codes_Count_Label" };
+                Assert.Equal(new[] { "1", "1", "1", "1" }, Array.ConvertAll(Counts, Name => Window.Get<Label>(Name).Text));
+
+                // Opening a settings file clears the event views and their counts.
+                Window.File_To_Choose = Form_Harness.Temp_File(".Ini");
+                Window.Click("Save_As_Button_Click");
+                Window.Click("Open_Settings_Button_Click");
+                File.Delete(Window.File_To_Choose);
+                Assert.Equal(new[] { "0", "0", "0", "0" }, Array.ConvertAll(Counts, Name => Window.Get<Label>(Name).Text));
             }
             File.Delete(Path);
         }
