@@ -170,7 +170,11 @@ static class Unit
             case 311: Globals = Payload; Special(Id, Cmd, true); break;
             case 303: Answer(Id, 410, Mode, 1, 1, Globals); break;
             case 304: Globals = (byte[])Default_Globals.Clone(); Special(Id, Cmd, true); break;
-            case 307: Special(Id, Cmd, true); Dashboard(Id, Mode); break;
+            case 307:
+                // With no parameters kept there is nothing to show: refuse, send no events.
+                Special(Id, Cmd, Kept[PARAMS].Count > 0);
+                if (Kept[PARAMS].Count > 0) Dashboard(Id, Mode);
+                break;
             case 310: Special(Id, Cmd, true); break;
             case 309: Special(Id, Cmd, true); Version_Upgrade(); break;
             default: Console.WriteLine("  (not a command the stand-in knows: no answer)"); break;

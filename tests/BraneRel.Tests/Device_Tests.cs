@@ -216,6 +216,9 @@ namespace BraneRel.Tests
                 Window.Call("Fill_Params_For_Debug", null, EventArgs.Empty);
                 Window.Call("Fill_Rules_For_Debug", null, EventArgs.Empty);
                 Window.Call("Fill_Histograms_For_Debug", null, EventArgs.Empty);
+                // A unit that keeps no parameters refuses the dashboard.
+                Run(Window, "On_Params_Grid_Right_Click_Selected", Window.Get<ToolStripMenuItem>("Delete_All_Parameters_In_Device"));
+                Assert.Equal("Have No Dashboard Parameters Inside Unit.", Run(Window, "Start_Dash_Board_Button_Click"));
                 Run(Window, "Send_Params_Button_Click");
                 Run(Window, "Send_Rules_Button_Click");
                 Run(Window, "Send_Histograms_Button_Click");
