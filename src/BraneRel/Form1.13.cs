@@ -524,8 +524,8 @@ namespace BraneRel
 							}
 						}
 					}
-					// Moving the current cell away and back commits the edited row before
-					// Update_Params_List reads the grid.
+					// The edit was ended before the dialog opened; moving the current cell away and
+					// back leaves the header cell current before Update_Params_List reads the grid.
 					this.Parameters_Grid.CurrentCell = this.Parameters_Grid[0, e.RowIndex];
 					this.Parameters_Grid.CurrentCell = this.Parameters_Grid[e.ColumnIndex, e.RowIndex];
 					this.Update_Params_List();

@@ -124,7 +124,8 @@ namespace BraneRel.Tests
                 Double_Click(Window, Grid, 11);
                 Assert.IsType<Build_Parameter_BitMask_Filter_Dlg>(Window.Dialogs[1]);
                 Assert.Equal(new object[] { "408", "5F" }, Main_Window_Tests.Row(Grid, 0).GetRange(11, 2));
-                Assert.Equal(new[] { 0x408, 0x5F }, new int[] { Window.Get<List<Parameter_Struct>>("Params_List")[0].Filter_Mask, Window.Get<List<Parameter_Struct>>("Params_List")[0].Filter_Value });
+                Parameter_Struct Record = Window.Get<List<Parameter_Struct>>("Params_List")[0];
+                Assert.Equal(new[] { 0x408, 0x5F }, new int[] { Record.Filter_Mask, Record.Filter_Value });
                 Assert.Empty(Window.Messages);
             }
         }
