@@ -77,7 +77,7 @@ namespace BraneRel
          if (selected_cells != null && selected_cells.Count > 0)
          {
             // A blank or non-numeric cell throws here and is swallowed, leaving param_id at 0 and
-            // the name empty. The device actions below then go out for ID 0.
+            // the name empty. The actions on this parameter in the device are then refused below.
             try
             {
                // Only the first selected cell decides the row, so a multi-cell selection acts on
@@ -101,6 +101,14 @@ namespace BraneRel
             catch (Exception) { }
          }
         #endregion
+
+        // A blank or unreadable ID cell leaves param_id at 0, which names no parameter, so the
+        // actions on the selected parameter in the device stop here.
+        if (param_id == 0 && (Selected_menu_item.Name == "Remove_Param_From_Device" || Selected_menu_item.Name == "Remove_Param_From_List_And_Device" || Selected_menu_item.Name == "Load_Param_From_Device"))
+        {
+            MessageBox.Show("You must choose valid Parameter", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
 
         #region ADD & REMOVE
         if (Selected_menu_item.Name == ("Add_Param_To_List"))
@@ -180,8 +188,7 @@ namespace BraneRel
          else if (Selected_menu_item.Name == ("Load_Param_From_Device"))
          {
             Reset_Communication_Variabels();
-            // Loading a single parameter uses the ID from the selected row. With no valid
-            // selection this requests ID 0.
+            // Loading a single parameter uses the ID from the selected row.
             Commands_List.Add(Message_Builder.Prepare_Load_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, param_id, 0));
             Send_Load_Parameters_Command = true;
             Set_Button_States(true);
@@ -291,6 +298,14 @@ namespace BraneRel
             catch (Exception) { }
          }
         #endregion
+
+        // A blank or unreadable ID cell leaves rule_id at 0, which names no rule, so the
+        // actions on the selected rule in the device stop here.
+        if (rule_id == 0 && (Selected_menu_item.Name == "Remove_Rule_From_Device" || Selected_menu_item.Name == "Remove_Rule_From_List_And_Device" || Selected_menu_item.Name == "Load_Rule_From_Device"))
+        {
+            MessageBox.Show("You must choose valid Rule", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
 
         #region ADD & REMOVE
         if (Selected_menu_item.Name == ("Remove_Rule_From_List"))
@@ -609,6 +624,14 @@ namespace BraneRel
             catch (Exception) { }
          }
         #endregion
+
+        // A blank or unreadable ID cell leaves command_number at 0, which names no command, so the
+        // actions on the selected command in the device stop here.
+        if (command_number == 0 && (Selected_menu_item.Name == "Remove_CMD_From_Device" || Selected_menu_item.Name == "Remove_CMD_From_List_And_Device" || Selected_menu_item.Name == "Load_CMD_From_Device"))
+        {
+            MessageBox.Show("You must choose valid Command", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
 
         #region ADD & REMOVE
         if (Selected_menu_item.Name == ("Remove_CMD_From_List"))

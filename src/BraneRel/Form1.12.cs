@@ -27,9 +27,8 @@ namespace BraneRel
 				if ((Current_Cells_Selected_On_Grid != null) && (Current_Cells_Selected_On_Grid.Count > 0))
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
-					// Column 0 holds the parameter name. A non-string cell value makes the cast
-					// throw, and the catch below then leaves the menu as it was.
-					Current_Param_Name_On_Grid_Under_Mouse_Cursor = Convert.ToString((string)Parameters_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[0].Value);
+					// Column 0 holds the parameter name. An empty cell gives an empty name.
+					Current_Param_Name_On_Grid_Under_Mouse_Cursor = Convert.ToString(Parameters_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[0].Value);
 
 					// The name is quoted only when it is not blank. An empty name yields texts
 					// like "Remove Parameter  From List" rather than a pair of empty quotes.
@@ -134,7 +133,7 @@ namespace BraneRel
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
 					// Column 1 is used for the rule label. It is quoted only when it is not blank.
-					Current_Rule_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString((string)Rules_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
+					Current_Rule_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString(Rules_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
 					
 					if (Current_Rule_Index_On_Grid_Under_Mouse_Cursor.Trim() != "")
 					{
@@ -228,7 +227,7 @@ namespace BraneRel
 				if ((Current_Cells_Selected_On_Grid != null) && (Current_Cells_Selected_On_Grid.Count > 0))
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
-					Current_Histogram_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString((string)Histogram_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
+					Current_Histogram_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString(Histogram_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
 					
 					if (Current_Histogram_Index_On_Grid_Under_Mouse_Cursor.Trim() != "")
 					{
@@ -323,10 +322,9 @@ namespace BraneRel
 				if ((Current_Cells_Selected_On_Grid != null) && (Current_Cells_Selected_On_Grid.Count > 0))
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
-					// The cell must be a string holding a whole number from 0 to 255. An empty,
-					// non-numeric or out-of-range value throws. The catch then skips the rest, so
-					// both the texts and the enabled flags stay as they were last set.
-					Current_Cmd_Number_On_Grid_Under_Mouse_Cursor = Convert.ToByte((string)Commands_To_Send_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[0].Value);
+					// The cell holds a whole number from 0 to 255. An empty, non-numeric or
+					// out-of-range value shows as 0, and the texts and enabled flags are still set.
+					byte.TryParse((string)Commands_To_Send_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[0].Value, out Current_Cmd_Number_On_Grid_Under_Mouse_Cursor);
 
 					Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_List"].Text = "Remove Command # " + Current_Cmd_Number_On_Grid_Under_Mouse_Cursor + " From List";
 					Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_Device"].Text = "Remove Command # " + Current_Cmd_Number_On_Grid_Under_Mouse_Cursor + " From Device";

@@ -579,7 +579,7 @@ namespace BraneRel
 				{
 					return;
 				}
-				StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
+				using StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
 				writer.AutoFlush = true;
 				// StreamWriter truncates an existing file, so writing starts at offset 0 with a
 				// header row.
@@ -618,7 +618,7 @@ namespace BraneRel
 				{
 					return;
 				}
-				StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
+				using StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
 				writer.AutoFlush = true;
 				writer.BaseStream.Position = 0L;
 				writer.WriteLine("Parameter ID,Parameter Name,Parameter Type,Parameter Last Value,Update Time,Message Type");
@@ -652,7 +652,7 @@ namespace BraneRel
 				{
 					return;
 				}
-				StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
+				using StreamWriter writer = new StreamWriter(this.Save_File_Dlg.FileName);
 				writer.AutoFlush = true;
 				writer.BaseStream.Position = 0L;
 				for (int objectIndex = 0; objectIndex < this.Histograms_Objects_List.Count; objectIndex++)

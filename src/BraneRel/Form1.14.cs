@@ -37,7 +37,7 @@ namespace BraneRel
                     {
                         // StreamWriter(path) truncates an existing file, so choosing an existing
                         // log replaces its contents rather than appending to it.
-                        var streamWriter = new StreamWriter(Save_File_Dlg.FileName);
+                        using var streamWriter = new StreamWriter(Save_File_Dlg.FileName);
                         streamWriter.AutoFlush = true;
                         streamWriter.BaseStream.Position = 0L;
                         // Each grid row becomes one block of four lines led by a separator line,

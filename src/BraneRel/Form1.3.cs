@@ -251,8 +251,9 @@ namespace BraneRel
 				try
 				{
 					OpenFileName = Open_File_Dlg.FileName;
-					// Save then writes back to the file just opened, without asking for a name.
-					SaveFileName = Open_File_Dlg.FileName;
+					// Save writes back to the file just opened, without asking for a name, only
+					// once it has loaded without errors; until then Save asks for a name.
+					SaveFileName = "";
 					// All lists, grids and histogram objects are cleared first, so the loaded data
 					// replaces the old settings rather than adding to them.
 					Params_List.Clear();
@@ -294,6 +295,7 @@ namespace BraneRel
 
 					if (Err_Num == 0)
 					{
+						SaveFileName = OpenFileName;
 						// The title shows version 1.04, the same numbers as in the About box.
 						this.Text = "CAN-G Programmer Version: " + 1 + "." + 4.ToString("00") + "    Current Settings File ==> " + OpenFileName;
 						MessageBox.Show("Successfuly Finish To Load Settings.", "IData FD Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -290,11 +290,12 @@ namespace BraneRel
                     for (int iLoop = 0; iLoop < Original_Data_From_File.Count; iLoop++)
                     {
                         byte Current_Byte = Original_Data_From_File[iLoop];
+                        bool Is_Escaped_Byte = Find_Escape_Symbol;
 
                         // The byte after an escape byte (0x1b) is reduced by 0x20 and then treated
                         // as data. So an escaped quote (0x42 after 0x1b) becomes 0x22 and is
-                        // copied without closing the message. This works because the check below
-                        // sees the reduced value, and the escape check is skipped for it.
+                        // copied without closing the message: the quote check below skips an
+                        // escaped byte, and the escape check is skipped for it.
                         if (Find_Escape_Symbol)
                         {
                             Find_Escape_Symbol = false;
@@ -312,9 +313,10 @@ namespace BraneRel
 
                         if (Find_Start_Of_Message)
                         {
-                            if (Current_Byte == 0x22)
+                            if (Current_Byte == 0x22 && !Is_Escaped_Byte)
                             {
-                                if (Result_Data_List.Count > 0)
+                                // The leading comma alone is an empty section, which is skipped.
+                                if (Result_Data_List.Count > 1)
                                 {
                                     return Result_Data_List;
                                 }

@@ -42,8 +42,7 @@ namespace GLOBAL_PARAMETERS
 
         public void Set_Params_To_Default()
         {
-            // These defaults match the fallback values passed in Update_Params_Values, except
-            // FD_CAN_Baud_Rate, which defaults to 1 here but falls back to 0 there.
+            // These defaults match the fallback values passed in Update_Params_Values.
             Global_Settings_BitMask                       = 0xF1;
 
             CAN_Settings_BitMask                      = 0x3F0;
@@ -197,13 +196,11 @@ namespace GLOBAL_PARAMETERS
                                                             ref Binary_Data_List_Index                      ,
                                                             1                                          ,
                                                             9);
-            // Falls back to 0, while the constructor default is 1, so a short message yields a
-            // different FD rate than a fresh object.
             FD_CAN_Baud_Rate = (byte)Global_Functions.Get_Data_From_List(
                                                             Binary_Data_List                                  ,
                                                             ref Binary_Data_List_Index                      ,
                                                             1                                          ,
-                                                            0);
+                                                            1);
         }
 
         /// <summary>

@@ -64,8 +64,8 @@ namespace RULES
                     // Event IDs are hex text; the rule ID and debounce are decimal.
                     newRule.Event_ID_When_Rule_Become_True  = Convert.ToUInt16 ((string)Row.Cells[2].Value, 16);
                     newRule.Event_ID_When_Rule_Become_False = Convert.ToUInt16 ((string)Row.Cells[3].Value, 16);
-                    newRule.Rule_Equation    = Convert.ToString ((string)Row.Cells[6].Value);
-                    newRule.Rule_Binary_Data_As_Text = Convert.ToString ((string)Row.Cells[7].Value);
+                    newRule.Rule_Equation    = Convert.ToString (Row.Cells[6].Value);
+                    newRule.Rule_Binary_Data_As_Text = Convert.ToString (Row.Cells[7].Value);
 
                     return newRule;
                }

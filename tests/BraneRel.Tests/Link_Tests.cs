@@ -155,6 +155,10 @@ namespace BraneRel.Tests
             Type = 0;
             Assert.False(Parser.Get_Event_From_Log_File("2026-05-01 10:00:01,19,0,400,1,1,1,5,0001", ref Data, ref Type, false));
             Assert.Equal(0, Type);
+
+            // A framed line: an escaped quote (1B 42) in the payload is data, not the payload's end.
+            Assert.True(Parser.Get_Event_From_Log_File("10:00:02\t|12345678,\"1,405,1,1,1,\u001bBQ\"\t", ref Data, ref Type, true));
+            Assert.Equal(new byte[] { 0x22, 0x51 }, Data);
         }
     }
 }

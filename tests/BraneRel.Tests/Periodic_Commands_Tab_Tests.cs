@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PERIODIC_COMMAND_TO_SEND;
+using RULES;
 using Xunit;
 
 namespace BraneRel.Tests
@@ -52,6 +54,34 @@ namespace BraneRel.Tests
                 Assert.Equal(0, Grid.RowCount);
                 Assert.Empty(Commands);
                 Assert.Equal(2, Window.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void Grid_Menus_Ask_Nothing_Of_The_Unit_For_An_Unreadable_ID()
+        {
+            using (Form_Harness Window = new Form_Harness())
+            {
+                Window.Answer = DialogResult.Yes;
+                Window.Click("Add_New_Param_Button_Click");
+                Form_Harness.Type_In_Cell(Window.Get<DataGridView>("Parameters_Grid"), 1, 0, "");
+                Window.Call("Add_Rules_To_Grid", new List<Rule_Struct> { new Rule_Struct { Rule_ID = 3, Debounce_Time = 1 } });
+                Form_Harness.Type_In_Cell(Window.Get<DataGridView>("Rules_Grid"), 0, 0, "x");
+                Window.Click("Add_Command_Button_Click");
+                DataGridView Grid = Window.Get<DataGridView>("Commands_To_Send_Grid");
+                Form_Harness.Type_In_Cell(Grid, 0, 0, "abc");
+
+                // Disconnected, the menu opened on that row offers no device item.
+                Window.Call("On_Commands_To_Send_Grid_Right_Click_Menu_Opening", null, new CancelEventArgs());
+                Assert.False(Window.Get<ToolStripMenuItem>("Send_CMD_To_Device").Enabled);
+
+                Window.Call("On_Params_Grid_Right_Click_Selected", Window.Get<ToolStripMenuItem>("Remove_Param_From_Device"), EventArgs.Empty);
+                Window.Call("On_Rules_Grid_Right_Click_Selected", Window.Get<ToolStripMenuItem>("Load_Rule_From_Device"), EventArgs.Empty);
+                Window.Call("On_Commands_To_Send_Grid_Right_Click_Menu_Selected", Window.Get<ToolStripMenuItem>("Remove_CMD_From_List_And_Device"), EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(new[] { "You must choose valid Parameter", "You must choose valid Rule", "You must choose valid Command" }, Window.Messages);
+                Assert.Empty(Window.Get<List<string>>("Commands_List"));
+                Assert.Equal(1, Grid.RowCount);
             }
         }
 
