@@ -32,9 +32,9 @@ namespace BraneRel
             {
                 if (Process_Recieved_Version_Information(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "The Device Is Connected";
-                    Device_Connection_Status = r.Connected_OK;
+                    Device_Connection_Status = Communication_Constants.Connected_OK;
                     return (Result);
                 }
                 else
@@ -53,13 +53,13 @@ namespace BraneRel
                 // matches both counts as success.
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Send Parameters.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Not Enough Room In Flash To Save All Parameters.";
                     return (Result);
                 }
@@ -78,13 +78,13 @@ namespace BraneRel
                 {
                     // A finished load gives Port_Connection_Right_Device_Unknown, not True as the
                     // send and update branches do.
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Parameters From Device.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Parameters Stored In Device.";
                     return (Result);
                 }
@@ -99,13 +99,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Send Rules.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Not Enough Room In Flash To Save All Rules.";
                     return (Result);
                 }
@@ -120,13 +120,13 @@ namespace BraneRel
             {
                 if (Process_Recieved_Rules(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Rules From Device.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Rules Stored In Device.";
                     return (Result);
                 }
@@ -141,13 +141,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Send Histograms.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Not Enough Room In Flash To Save All Histograms.";
                     return (Result);
                 }
@@ -162,13 +162,13 @@ namespace BraneRel
             {
                 if (Process_Recieved_Histograms(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Histograms From Device.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Histograms Stored In Device.";
                     return (Result);
                 }
@@ -183,13 +183,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Send Periodic Commands To Send On CAN.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Not Enough Room In Flash To Save All Periodic Commands To Send On CAN.";
                     return (Result);
                 }
@@ -204,13 +204,13 @@ namespace BraneRel
             {
                 if (Process_Recieved_Periodic_Commands(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Periodic Commands To Send On CAN From Device.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Periodic Commands To Send On CAN Stored In Device.";
                     return (Result);
                 }
@@ -225,7 +225,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Delete Parameter/s.";
                     return (Result);
                 }
@@ -240,7 +240,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Delete Rule/s.";
                     return (Result);
                 }
@@ -255,7 +255,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Delete Histogram/s.";
                     return (Result);
                 }
@@ -270,7 +270,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Delete Periodic Commands To Send On CAN.";
                     return (Result);
                 }
@@ -285,7 +285,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Reset Exist Fault Codes.";
                     return (Result);
                 }
@@ -300,13 +300,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Reset DTC's From Car.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Can't Reset DTC's From Car No Connection To OBD";
                     return (Result);
                 }
@@ -324,13 +324,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Send Global Parameters.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Error In Global Parameters Data.";
                     return (Result);
                 }
@@ -347,7 +347,7 @@ namespace BraneRel
                 // parameters reply keeps the command waiting.
                 if (Process_Recieved_Global_Parameters(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Global Parameters From Device.";
                     return (Result);
                 }
@@ -362,7 +362,7 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Set Global Parameters To There Defaults.";
                     return (Result);
                 }
@@ -379,7 +379,7 @@ namespace BraneRel
                 // other commands use.
                 if (ENET3.Is_Ack_Recieved() == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Finished To Preform Reset To Device.";
                     return (Result);
                 }
@@ -397,7 +397,7 @@ namespace BraneRel
                 // result stays at its default.
                 if (ENET3.Is_Ack_Recieved() == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                 }
                 ENET3.Do_Init();
             }
@@ -405,7 +405,7 @@ namespace BraneRel
             {
                 if (Process_Recieved_Diagnostic_Message(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "";
                     return (Result);
                 }
@@ -425,13 +425,13 @@ namespace BraneRel
                 // leaves that state alone.
                 if (Process_Recieved_VIN_Number_Message(Data_List, true) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No VIN Number In Device.";
                     return (Result);
                 }
@@ -448,13 +448,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Send Start Dashboard Command.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Dashboard Parameters Inside Unit.";
                     return (Result);
                 }
@@ -469,13 +469,13 @@ namespace BraneRel
             {
                 if (ENET3.Is_Special_Ack_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_True;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "Succsessfully Send Command To Start Transsmit Messages On Canbus.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have Error Can't Start Transsmit Messages On Canbus.";
                     return (Result);
                 }
@@ -490,13 +490,13 @@ namespace BraneRel
             {
                 if (Process_Recieved_Fault_Codes(Data_List) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_Unknown;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_Unknown;
                     Result.Text_Result = "Succsessfully Finished To Load Exist Fault Codes From Device.";
                     return (Result);
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(false) == true)
                 {
-                    Result.Message_Result = r.Port_Connection_Right_Device_False;
+                    Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_False;
                     Result.Text_Result = "Have No Fault Codes In Device Buffer.";
                     return (Result);
                 }
@@ -629,7 +629,7 @@ namespace BraneRel
                     {
                         Version_Status_Label.Text = Device_Type + " " + "SV: " + SW_Version + " , " + "HV: " + HW_Version;
                     }
-                    Device_Connection_Status = r.Connected_OK;
+                    Device_Connection_Status = Communication_Constants.Connected_OK;
                     Update_Status_Label(true);
                     Set_Button_States(false);
 
@@ -662,7 +662,7 @@ namespace BraneRel
 
                 // Each accepted part resets the timeout and the retry count, so a long transfer is
                 // not cut off while parts keep arriving.
-                Send_Command_Timeout_Timer = r.Mid_Timout;
+                Send_Command_Timeout_Timer = Communication_Constants.Mid_Timout;
                 Send_Command_Total_Retries = 0;
 
                 // The frame is copied before it is stored, so changes the caller later makes to
@@ -702,20 +702,20 @@ namespace BraneRel
                         {
                             Parameter_Struct New_Parameter = new Parameter_Struct();
 
-                            New_Parameter.Parameter_ID          = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));             Data_Index += r.Data_Size_2_Bytes;
-							New_Parameter.Header_ID             = Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                               Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Parameter_Valid_Start_Range = (int)Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                  Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Parameter_Valid_End_Range = (int)Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                    Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Start_Bit             = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));             Data_Index += r.Data_Size_2_Bytes;
-							New_Parameter.Bit_Count             = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							New_Parameter.Multiplying           = Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                               Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Divide                = Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                               Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Offset                = (int)Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                          Data_Index += r.Data_Size_4_Bytes;
-							New_Parameter.Filter_Mask           = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));             Data_Index += r.Data_Size_2_Bytes;
-							New_Parameter.Filter_Value          = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));             Data_Index += r.Data_Size_2_Bytes;
-							New_Parameter.Type                  = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							New_Parameter.Parameter_Flags		= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));           	Data_Index += r.Data_Size_1_Byte;
-            				New_Parameter.Send_Parameter_Time_Interval = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));     Data_Index += r.Data_Size_2_Bytes;
+                            New_Parameter.Parameter_ID          = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));             Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Parameter.Header_ID             = Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                               Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Parameter_Valid_Start_Range = (int)Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                  Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Parameter_Valid_End_Range = (int)Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                    Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Start_Bit             = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));             Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Parameter.Bit_Count             = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							New_Parameter.Multiplying           = Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                               Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Divide                = Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                               Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Offset                = (int)Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                          Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Parameter.Filter_Mask           = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));             Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Parameter.Filter_Value          = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));             Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Parameter.Type                  = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							New_Parameter.Parameter_Flags		= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));           	Data_Index += Communication_Constants.Data_Size_1_Byte;
+            				New_Parameter.Send_Parameter_Time_Interval = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));     Data_Index += Communication_Constants.Data_Size_2_Bytes;
 
                             Temp_Params_List.Add(New_Parameter);
                         }
@@ -745,7 +745,7 @@ namespace BraneRel
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 
-                Send_Command_Timeout_Timer = r.Mid_Timout;
+                Send_Command_Timeout_Timer = Communication_Constants.Mid_Timout;
                 Send_Command_Total_Retries = 0;
 
                 List<byte> Temp_List = new List<byte>();
@@ -779,11 +779,11 @@ namespace BraneRel
 
                             // The fixed rule header is 9 bytes: 2 ID, 2 true event, 2 false event,
                             // 2 debounce and 1 data length. The rule body follows it.
-                            New_Rule.Rule_ID                        = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));     Data_Index += r.Data_Size_2_Bytes;
-							New_Rule.Event_ID_When_Rule_Become_True = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));   	Data_Index += r.Data_Size_2_Bytes;
-							New_Rule.Event_ID_When_Rule_Become_False= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));   	Data_Index += r.Data_Size_2_Bytes;
-							New_Rule.Debounce_Time			        = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));  		Data_Index += r.Data_Size_2_Bytes;
-							Rule_Data_Length                        = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));             Data_Index += r.Data_Size_1_Byte;
+                            New_Rule.Rule_ID                        = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));     Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Rule.Event_ID_When_Rule_Become_True = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));   	Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Rule.Event_ID_When_Rule_Become_False= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));   	Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Rule.Debounce_Time			        = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));  		Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							Rule_Data_Length                        = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));             Data_Index += Communication_Constants.Data_Size_1_Byte;
                             New_Rule.Rule_Data_Length = Rule_Data_Length;
 
                             Temp_Index = 0;
@@ -855,7 +855,7 @@ namespace BraneRel
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 
-                Send_Command_Timeout_Timer = r.Mid_Timout;
+                Send_Command_Timeout_Timer = Communication_Constants.Mid_Timout;
                 Send_Command_Total_Retries = 0;
 
                 List<byte> Temp_List = new List<byte>();
@@ -883,13 +883,13 @@ namespace BraneRel
                             Histogram_Parameter_Struct New_Histogram = new Histogram_Parameter_Struct();
                             byte Parameter_Count;
 
-                            New_Histogram.Histogram_ID				= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));	Data_Index += r.Data_Size_2_Bytes;
-							New_Histogram.Main_Parameter_ID			= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));	Data_Index += r.Data_Size_2_Bytes;
-							New_Histogram.Start_Range				= (int)Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);				Data_Index += r.Data_Size_4_Bytes;
-							New_Histogram.End_Range					= (int)Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);				Data_Index += r.Data_Size_4_Bytes;
-							New_Histogram.Total_Columns				= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));		Data_Index += r.Data_Size_1_Byte;
-							New_Histogram.Time_Interval				= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));	Data_Index += r.Data_Size_2_Bytes;
-							Parameter_Count							= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));		Data_Index += r.Data_Size_1_Byte;
+                            New_Histogram.Histogram_ID				= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));	Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Histogram.Main_Parameter_ID			= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));	Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							New_Histogram.Start_Range				= (int)Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);				Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Histogram.End_Range					= (int)Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);				Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							New_Histogram.Total_Columns				= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));		Data_Index += Communication_Constants.Data_Size_1_Byte;
+							New_Histogram.Time_Interval				= Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));	Data_Index += Communication_Constants.Data_Size_2_Bytes;
+							Parameter_Count							= Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));		Data_Index += Communication_Constants.Data_Size_1_Byte;
 
                             // The name is looked up from the ID on this side, because the reply
                             // holds no name.
@@ -900,7 +900,7 @@ namespace BraneRel
                             {
                                 for (uint Index = Convert.ToUInt32(Parameter_Count); 0 < Index; Index--)
                                 {
-                                    Temp_Param_ID                   = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_2_Bytes));	Data_Index += r.Data_Size_2_Bytes;
+                                    Temp_Param_ID                   = Convert.ToUInt16(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_2_Bytes));	Data_Index += Communication_Constants.Data_Size_2_Bytes;
                                     // Each parameter ID is matched against the Params_List already
                                     // loaded. Parameters should therefore be loaded before
                                     // histograms, or the matches may not be found.
@@ -937,7 +937,7 @@ namespace BraneRel
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 
-                Send_Command_Timeout_Timer = r.Mid_Timout;
+                Send_Command_Timeout_Timer = Communication_Constants.Mid_Timout;
                 Send_Command_Total_Retries = 0;
 
                 List<byte> Temp_List = new List<byte>();
@@ -964,21 +964,21 @@ namespace BraneRel
                         {
                             Period_Cmd_Object Temp_Cmd_To_Send = new Period_Cmd_Object();
 
-                            Temp_Cmd_To_Send.ID                     = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.CAN_Type               = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Header_ID              = Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                               Data_Index += r.Data_Size_4_Bytes;
-							Temp_Cmd_To_Send.Length                 = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Time_Interval          = Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_4_Bytes);                               Data_Index += r.Data_Size_4_Bytes;
+                            Temp_Cmd_To_Send.ID                     = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.CAN_Type               = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Header_ID              = Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                               Data_Index += Communication_Constants.Data_Size_4_Bytes;
+							Temp_Cmd_To_Send.Length                 = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Time_Interval          = Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_4_Bytes);                               Data_Index += Communication_Constants.Data_Size_4_Bytes;
 							// All eight data bytes are always read, whatever Length says.
-							Temp_Cmd_To_Send.Data_Byte_1            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_2            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_3            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_4            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_5            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_6            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_7            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Data_Byte_8            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
-							Temp_Cmd_To_Send.Dependence_Cmd_ID      = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, r.Data_Size_1_Byte));                Data_Index += r.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_1            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_2            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_3            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_4            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_5            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_6            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_7            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Data_Byte_8            = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
+							Temp_Cmd_To_Send.Dependence_Cmd_ID      = Convert.ToByte(Get_Next_Data(Temp_Msg_List, Data_Index, Communication_Constants.Data_Size_1_Byte));                Data_Index += Communication_Constants.Data_Size_1_Byte;
 
                             Temp_Cmd_To_Send.Description = Get_Periodic_Command_Name_From_Command_ID(Temp_Cmd_To_Send.ID);
 

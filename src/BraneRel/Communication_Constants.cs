@@ -3,7 +3,7 @@ namespace BraneRel
     /// <summary>
     /// The constants the communication timer's logic reads.
     /// </summary>
-    public static class r
+    public static class Communication_Constants
     {
         // Results of Process_Recieved_Message: True and Unknown move the batch on (Unknown is a
         // finished load, which the timer ACKs), False ends it with an error.
