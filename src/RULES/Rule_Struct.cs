@@ -31,9 +31,8 @@ namespace RULES
             Debounce_Time                   = 0         ;
             // Both strings start empty rather than null so the condition parser can read Length on
             // a rule built with the default constructor.
-            string empty_string = "";
-            Rule_Equation                   = empty_string;
-            Rule_Binary_Data_As_Text        = empty_string;
+            Rule_Equation                   = "";
+            Rule_Binary_Data_As_Text        = "";
         }
 
         /// <summary>
