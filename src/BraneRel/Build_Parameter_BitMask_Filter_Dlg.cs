@@ -859,7 +859,7 @@ namespace BraneRel
           }
 
         // A zero count is accepted as "no filter". The result labels then show 0.
-        if (Bit_Count == (byte) 0)                                              // No start bit & bit count
+        if (Bit_Count == 0)                                                     // No start bit & bit count
           {
            Status_Label.ForeColor = Color.Blue;
            Status_Label.Text = "No Settings Choosen";
@@ -1036,14 +1036,14 @@ namespace BraneRel
        {
         // Clicking the status label fills the eight bytes with a fixed pattern. Each assignment
         // raises ValueChanged, and the grid is then refreshed once more.
-        Byte_0_Numeric.Value = (decimal) 0xAA;
-        Byte_1_Numeric.Value = (decimal) 0xBB;
-        Byte_2_Numeric.Value = (decimal) 0xCC;
-        Byte_3_Numeric.Value = (decimal) 0xDD;
-        Byte_4_Numeric.Value = (decimal) 0xEE;
-        Byte_5_Numeric.Value = (decimal) 0xFF;
-        Byte_6_Numeric.Value = (decimal) 0x1A;
-        Byte_7_Numeric.Value = (decimal) 0x2B;
+        Byte_0_Numeric.Value = 0xAA;
+        Byte_1_Numeric.Value = 0xBB;
+        Byte_2_Numeric.Value = 0xCC;
+        Byte_3_Numeric.Value = 0xDD;
+        Byte_4_Numeric.Value = 0xEE;
+        Byte_5_Numeric.Value = 0xFF;
+        Byte_6_Numeric.Value = 0x1A;
+        Byte_7_Numeric.Value = 0x2B;
 
         Set_Bits_On_Grid();
         Set_Settings_On_GUI();
