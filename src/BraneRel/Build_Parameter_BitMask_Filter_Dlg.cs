@@ -931,7 +931,6 @@ namespace BraneRel
                        if (Is_Seperator_Col (i))                                // Skips seperator cols
                           continue;
 
-                       byte Bit_Number = Get_Bit_Number_From_Column_ID (i);
                        Result_Bit_Cnt++;
                       }
 
