@@ -66,7 +66,7 @@ namespace BraneRel
          #region DECLARE
          ToolStripMenuItem Selected_menu_item = (ToolStripMenuItem)sender;
 
-         DataGridViewSelectedCellCollection selected_cells = Parameters_Grid.SelectedCells as DataGridViewSelectedCellCollection;
+         DataGridViewSelectedCellCollection selected_cells = Parameters_Grid.SelectedCells;
 
          // These defaults survive when nothing is selected or parsing fails. selected_index stays
          // -1 in that case.
@@ -272,7 +272,7 @@ namespace BraneRel
          #region DECLARE
          ToolStripMenuItem Selected_menu_item = (ToolStripMenuItem)sender;
 
-         DataGridViewSelectedCellCollection selected_cells = Rules_Grid.SelectedCells as DataGridViewSelectedCellCollection;
+         DataGridViewSelectedCellCollection selected_cells = Rules_Grid.SelectedCells;
 
          UInt16    rule_id        = 0;
          string    rule_name      = "";
@@ -443,7 +443,7 @@ namespace BraneRel
          #region DECLARE
          ToolStripMenuItem Selected_menu_item = (ToolStripMenuItem)sender;
 
-         DataGridViewSelectedCellCollection selected_cells = Histogram_Grid.SelectedCells as DataGridViewSelectedCellCollection;
+         DataGridViewSelectedCellCollection selected_cells = Histogram_Grid.SelectedCells;
 
          UInt16    histogram_id        = 0;
          string    histogram_name      = "";
@@ -606,7 +606,7 @@ namespace BraneRel
          #region DECLARE
          ToolStripMenuItem Selected_menu_item = (ToolStripMenuItem)sender;
 
-         DataGridViewSelectedCellCollection selected_cells = Commands_To_Send_Grid.SelectedCells as DataGridViewSelectedCellCollection;
+         DataGridViewSelectedCellCollection selected_cells = Commands_To_Send_Grid.SelectedCells;
 
          Byte     command_number  = 0;
          int      selected_index = -1;
