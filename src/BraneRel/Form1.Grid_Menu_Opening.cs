@@ -401,12 +401,7 @@ namespace BraneRel
 		/// </summary>
 		private void Process_OBD_Canbus_CheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			bool Current_Checkbox_Value = true;
-			bool Current_Checkbox_State;
-
-			Current_Checkbox_State = Process_OBD_Canbus_CheckBox.Checked;
-
-			if (Current_Checkbox_State == Current_Checkbox_Value)
+			if (Process_OBD_Canbus_CheckBox.Checked)
 			{
 				// The box is cleared before it is disabled, so it can never stay checked while
 				// locked.
