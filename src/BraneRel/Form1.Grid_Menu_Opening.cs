@@ -123,7 +123,7 @@ namespace BraneRel
 		private void On_Rules_Grid_Right_Click_Menu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			int Current_Row_On_Grid_Under_Mouse_Cursor;						
-			string Current_Rule_Index_On_Grid_Under_Mouse_Cursor;
+			string Current_Rule_Name_On_Grid_Under_Mouse_Cursor;
 						
 			DataGridViewSelectedCellCollection Current_Cells_Selected_On_Grid = Rules_Grid.SelectedCells;
 			
@@ -133,21 +133,21 @@ namespace BraneRel
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
 					// Column 1 is used for the rule label. It is quoted only when it is not blank.
-					Current_Rule_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString(Rules_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
+					Current_Rule_Name_On_Grid_Under_Mouse_Cursor = Convert.ToString(Rules_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
 					
-					if (Current_Rule_Index_On_Grid_Under_Mouse_Cursor.Trim() != "")
+					if (Current_Rule_Name_On_Grid_Under_Mouse_Cursor.Trim() != "")
 					{
-						Current_Rule_Index_On_Grid_Under_Mouse_Cursor = "\"" + Current_Rule_Index_On_Grid_Under_Mouse_Cursor;
+						Current_Rule_Name_On_Grid_Under_Mouse_Cursor = "\"" + Current_Rule_Name_On_Grid_Under_Mouse_Cursor;
 						
-						Current_Rule_Index_On_Grid_Under_Mouse_Cursor = Current_Rule_Index_On_Grid_Under_Mouse_Cursor + "\"";
+						Current_Rule_Name_On_Grid_Under_Mouse_Cursor = Current_Rule_Name_On_Grid_Under_Mouse_Cursor + "\"";
 					}
 					
-					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List"].Text = "Remove Rule " + Current_Rule_Index_On_Grid_Under_Mouse_Cursor + " From List";						
-					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_Device"].Text = "Remove Rule " + Current_Rule_Index_On_Grid_Under_Mouse_Cursor + " From Device";
-					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List_And_Device"].Text = "Remove Rule " + Current_Rule_Index_On_Grid_Under_Mouse_Cursor + " From List And Device";
+					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List"].Text = "Remove Rule " + Current_Rule_Name_On_Grid_Under_Mouse_Cursor + " From List";						
+					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_Device"].Text = "Remove Rule " + Current_Rule_Name_On_Grid_Under_Mouse_Cursor + " From Device";
+					Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List_And_Device"].Text = "Remove Rule " + Current_Rule_Name_On_Grid_Under_Mouse_Cursor + " From List And Device";
 
-					Rules_Grid_Right_Click_Menu.Items["Send_Rule_To_Device"].Text = "Send Rule " + Current_Rule_Index_On_Grid_Under_Mouse_Cursor + " To Device";
-					Rules_Grid_Right_Click_Menu.Items["Load_Rule_From_Device"].Text = "Load Rule " + Current_Rule_Index_On_Grid_Under_Mouse_Cursor + " From Device";
+					Rules_Grid_Right_Click_Menu.Items["Send_Rule_To_Device"].Text = "Send Rule " + Current_Rule_Name_On_Grid_Under_Mouse_Cursor + " To Device";
+					Rules_Grid_Right_Click_Menu.Items["Load_Rule_From_Device"].Text = "Load Rule " + Current_Rule_Name_On_Grid_Under_Mouse_Cursor + " From Device";
 
 					Rules_Grid_Right_Click_Menu.Items["Send_All_Rules_To_Device"].Text = "Send All Rules To Device";
 					Rules_Grid_Right_Click_Menu.Items["Load_All_Rules_From_Device"].Text = "Load All Rules From Device";
@@ -218,7 +218,7 @@ namespace BraneRel
 		private void On_Histograms_Grid_Right_Click_Menu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			int Current_Row_On_Grid_Under_Mouse_Cursor;						
-			string Current_Histogram_Index_On_Grid_Under_Mouse_Cursor;
+			string Current_Histogram_Name_On_Grid_Under_Mouse_Cursor;
 						
 			DataGridViewSelectedCellCollection Current_Cells_Selected_On_Grid = Histogram_Grid.SelectedCells;
 			
@@ -227,21 +227,21 @@ namespace BraneRel
 				if ((Current_Cells_Selected_On_Grid != null) && (Current_Cells_Selected_On_Grid.Count > 0))
 				{
 					Current_Row_On_Grid_Under_Mouse_Cursor = Current_Cells_Selected_On_Grid[0].RowIndex;
-					Current_Histogram_Index_On_Grid_Under_Mouse_Cursor = Convert.ToString(Histogram_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
+					Current_Histogram_Name_On_Grid_Under_Mouse_Cursor = Convert.ToString(Histogram_Grid.Rows[Current_Row_On_Grid_Under_Mouse_Cursor].Cells[1].Value);
 					
-					if (Current_Histogram_Index_On_Grid_Under_Mouse_Cursor.Trim() != "")
+					if (Current_Histogram_Name_On_Grid_Under_Mouse_Cursor.Trim() != "")
 					{
-						Current_Histogram_Index_On_Grid_Under_Mouse_Cursor = "\"" + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor;
+						Current_Histogram_Name_On_Grid_Under_Mouse_Cursor = "\"" + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor;
 						
-						Current_Histogram_Index_On_Grid_Under_Mouse_Cursor = Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + "\"";
+						Current_Histogram_Name_On_Grid_Under_Mouse_Cursor = Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + "\"";
 					}
 					
-					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_List"].Text = "Remove Histogram " + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + " From List";						
-					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_Device"].Text = "Remove Histogram " + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + " From Device";
-					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_List_And_Device"].Text = "Remove Histogram " + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + " From List And Device";
+					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_List"].Text = "Remove Histogram " + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + " From List";						
+					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_Device"].Text = "Remove Histogram " + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + " From Device";
+					Histograms_Right_Click_Menu.Items["Remove_Histogram_From_List_And_Device"].Text = "Remove Histogram " + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + " From List And Device";
 
-					Histograms_Right_Click_Menu.Items["Send_Histogram_To_Device"].Text = "Send Histogram " + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + " To Device";
-					Histograms_Right_Click_Menu.Items["Load_Histogram_From_Device"].Text = "Load Histogram " + Current_Histogram_Index_On_Grid_Under_Mouse_Cursor + " From Device";
+					Histograms_Right_Click_Menu.Items["Send_Histogram_To_Device"].Text = "Send Histogram " + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + " To Device";
+					Histograms_Right_Click_Menu.Items["Load_Histogram_From_Device"].Text = "Load Histogram " + Current_Histogram_Name_On_Grid_Under_Mouse_Cursor + " From Device";
 
 					Histograms_Right_Click_Menu.Items["Send_All_Histograms_To_Device"].Text = "Send All Histograms To Device";
 					Histograms_Right_Click_Menu.Items["Load_All_Histograms_From_Device"].Text = "Load All Histograms From Device";
