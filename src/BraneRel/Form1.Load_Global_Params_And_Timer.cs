@@ -115,7 +115,7 @@ using ENET3_Manage;
             // Buttons are enabled only while the device status is 1. In any other state this
             // method changes nothing. On_Load has already disabled all of these, so at start-up
             // they stay off.
-            if (Device_Connection_Status == 1)
+            if (Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
             {
                 // Every Send/Load pair is cleared first, so only the selected tab's pair is turned
                 // on. A tab index other than 0–4 leaves all of them disabled.
@@ -406,14 +406,14 @@ using ENET3_Manage;
 
                         switch (Message_Result)
                         {
-                            case 1:
-                            case 2:
+                            case Communication_Constants.Port_Connection_Right_Device_True:
+                            case Communication_Constants.Port_Connection_Right_Device_Unknown:
                                 {
                                     // A good reply means the current baud rate works, so another
                                     // rate change is allowed again.
                                     Is_Can_Change_BaudRate = true;
                                     //For New Version Returns Yes/No
-                                    if (Proc_Res.Message_Result == 2)
+                                    if (Proc_Res.Message_Result == Communication_Constants.Port_Connection_Right_Device_Unknown)
                                     {
                                         ENET3.Send_ACK_Or_NCK(PortConection, true);
                                     }
@@ -456,7 +456,7 @@ using ENET3_Manage;
                                     }
                                 } break;
 
-                            case 3:
+                            case Communication_Constants.Port_Connection_Right_Device_False:
                             case 4:
                                 {
                                     // Result 4 is an error that the unit still wants acknowledged.
