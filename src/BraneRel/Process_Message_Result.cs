@@ -1,8 +1,9 @@
 namespace BraneRel
 {
     /// <summary>
-    /// What Form1.Process_Recieved_Message makes of one frame: a result code from r (5 while a
-    /// reply is still awaited) and the text to show when the batch ends.
+    /// What Form1.Process_Recieved_Message makes of one frame: a result code from
+    /// Communication_Constants (5 while a reply is still awaited) and the text to show when the
+    /// batch ends.
     /// </summary>
     public class Process_Message_Result
     {
