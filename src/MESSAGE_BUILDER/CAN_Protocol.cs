@@ -1,8 +1,7 @@
 namespace MESSAGE_BUILDER {
 
     /// <summary>
-    /// Sub-command bytes of command 301, one nested enum for each kind of configuration, with the
-    /// values of ../shared/PROTOCOL.md.
+    /// Sub-command bytes of command 301, one nested enum for each kind of configuration.
     /// </summary>
     class CAN_Protocol {
 
