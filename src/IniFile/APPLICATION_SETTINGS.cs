@@ -513,7 +513,7 @@ namespace IniFile
 
             if (i != 0)
             {
-                Result = (string)temp.ToString();
+                Result = temp.ToString();
             }
 
             return Result;

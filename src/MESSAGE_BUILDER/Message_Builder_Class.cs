@@ -853,7 +853,7 @@ using System.Drawing.Imaging;
             } else {
                 byte TempLSB;
                 Msg = DeviceID.ToString() + "," + (301).ToString() + ",0," + "1,1," + Get_Byte_As_String_Hex( (byte)(Can_Engine_Periodic_Command_To_Send_Command_Command.CAN_DELETE_SPECIFIC_PERIODIC_COMMAND_TO_SEND) );
-                TempLSB = (byte)CommandID;
+                TempLSB = CommandID;
                 if (TempLSB < 16) {
                     Msg += "0";
                 }
@@ -885,7 +885,7 @@ using System.Drawing.Imaging;
             } else {
                 byte TempLSB;
                 Msg = DeviceID.ToString() + "," + (301).ToString() + ",0," + "1,1," + Get_Byte_As_String_Hex((byte)(Can_Engine_Periodic_Command_To_Send_Command_Command.CAN_LOAD_SPECIFIC_PERIODIC_COMMAND_TO_SEND));
-                TempLSB = (byte)CommandID;        //LSB
+                TempLSB = CommandID;        //LSB
                 if (TempLSB < 16) {
                     Msg += "0";
                 }
@@ -1232,7 +1232,7 @@ using System.Drawing.Imaging;
                             All_Commands_List.Add("=======================================================================================================================");
                             // The ID is shown in hex here, while rules and histograms show theirs
                             // in decimal.
-                            All_Commands_List.Add("Parameter #" + ((UInt16)(Params[Ind].Parameter_ID)).ToString("X") + "\t" + "(" + Params[Ind].Parameter_Name + ") Operations");
+                            All_Commands_List.Add("Parameter #" + Params[Ind].Parameter_ID.ToString("X") + "\t" + "(" + Params[Ind].Parameter_Name + ") Operations");
                             All_Commands_List.Add("=======================================================================================================================");
                             if (Temp_Single_Commands_List != null && Temp_Single_Commands_List.Count > 0) {
                                 All_Commands_List.Add("Send Parameter:  " + "\t\t" + Create_Command(Zaltazo_Protocol,Device_ID, Temp_Single_Commands_List[0]));
