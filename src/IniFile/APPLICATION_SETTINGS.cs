@@ -507,13 +507,13 @@ namespace IniFile
         /// </summary>
         private string Get_Parameter_As_String(string Section, string Key, string Default, string Path)
         {
-            StringBuilder temp = new StringBuilder(1000);
+            StringBuilder Value_Buffer = new StringBuilder(1000);
             string Result = Default;
-            int i = Module1.GetPrivateProfileString(Section, Key, Default, temp, 1000, Path);
+            int Copied_Chars = Module1.GetPrivateProfileString(Section, Key, Default, Value_Buffer, 1000, Path);
 
-            if (i != 0)
+            if (Copied_Chars != 0)
             {
-                Result = temp.ToString();
+                Result = Value_Buffer.ToString();
             }
 
             return Result;
@@ -529,7 +529,7 @@ namespace IniFile
             // terminating '\0'. Names beyond 10000 bytes in total are truncated, so a very large
             // file may not list all of its sections.
             byte[] buffer = new byte[10000];
-            int r;
+            int Copied_Chars;
             string Temp_Str;
 
 
@@ -537,11 +537,11 @@ namespace IniFile
 
             // The return value counts the copied characters without the final terminator. The
             // decoded string therefore still ends with one '\0' after the last name.
-            r = Module1.GetPrivateProfileSectionNames(buffer, 10000, Path);
+            Copied_Chars = Module1.GetPrivateProfileSectionNames(buffer, 10000, Path);
 
             // The buffer is decoded as bytes in the system ANSI code page, which matches the
             // byte-buffer form of the API.
-            Temp_Str = System.Text.Encoding.Default.GetString(buffer, 0, r);
+            Temp_Str = System.Text.Encoding.Default.GetString(buffer, 0, Copied_Chars);
             Separators = new char[1];
             Separators[0] = '\0';
             Sections = Temp_Str.Split(Separators);

@@ -50,9 +50,9 @@ namespace IniFile
         private string Get_Value(string Section, string Key, string Default, string Path)
         {
             // A block of up to 32767 bytes fits in the buffer as hex text.
-            StringBuilder temp = new StringBuilder(65536);
-            Module1.GetPrivateProfileString(Section, Key, Default, temp, 65536, Path);
-            return temp.ToString();
+            StringBuilder Value_Buffer = new StringBuilder(65536);
+            Module1.GetPrivateProfileString(Section, Key, Default, Value_Buffer, 65536, Path);
+            return Value_Buffer.ToString();
         }
     }
 }

@@ -19,7 +19,7 @@ using System.Drawing.Imaging;
             string Msg;
             string Params_In_Msg;
             int Ind;
-            int Msg_Indru;
+            int Msg_Number;
             bool Is_First_Time;
 
 
@@ -82,8 +82,8 @@ using System.Drawing.Imaging;
                 // 0 on the others. Three messages get the pairs 0,1 / 0,2 / 1,3.
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
-                        Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
+                        Msg_Number = Ind + 1;
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Number).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
                             Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
@@ -208,7 +208,7 @@ using System.Drawing.Imaging;
             string Msg;
             string Rules_In_Msg;
             int Ind;
-            int Msg_Indru;
+            int Msg_Number;
             bool Is_First_Time;
 
 
@@ -261,8 +261,8 @@ using System.Drawing.Imaging;
                 // Numbers the messages from 1 and marks only the final one with XX = 1.
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
-                        Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
+                        Msg_Number = Ind + 1;
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Number).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
                             Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
@@ -577,7 +577,7 @@ using System.Drawing.Imaging;
             string Msg;
             string Histograms_In_Msg;
             int Ind;
-            int Msg_Indru;
+            int Msg_Number;
             bool Is_First_Time;
 
 
@@ -630,8 +630,8 @@ using System.Drawing.Imaging;
                 // Numbers the messages from 1 and marks only the final one with XX = 1.
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
-                        Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
+                        Msg_Number = Ind + 1;
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Number).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
                             Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
@@ -746,7 +746,7 @@ using System.Drawing.Imaging;
             string Msg;
             string Periodic_Commands_In_Msg;
             int Ind;
-            int Msg_Indru;
+            int Msg_Number;
             bool Is_First_Time;
 
 
@@ -799,8 +799,8 @@ using System.Drawing.Imaging;
                 // Numbers the messages from 1 and marks only the final one with XX = 1.
                 if (Messages_List.Count > 0) {
                     for (Ind = 0; Ind < Messages_List.Count; Ind++) {
-                        Msg_Indru = Ind + 1;
-                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Indru).ToString());
+                        Msg_Number = Ind + 1;
+                        Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "YY", (Msg_Number).ToString());
                         if (Ind == (Messages_List.Count - 1)) {
                             Messages_List[Ind] = Replace_Mark(Messages_List[Ind], "XX", "1");
                         } else {
