@@ -107,7 +107,7 @@ namespace IniFile
                     To_Write.Add("EVENT ID ON FALSE=" + Rules[x].Event_ID_When_Rule_Become_False.ToString("X"));
                     // Debounce_Time is written as a plain integer so the loader's decimal UInt16
                     // parse can read it back.
-                    To_Write.Add("DEBOUNCE TIME=" + Convert.ToString((int)Rules[x].Debounce_Time));
+                    To_Write.Add("DEBOUNCE TIME=" + Convert.ToString(Rules[x].Debounce_Time));
                     // An INI value must fit on one line. Line breaks in the equation are turned
                     // into spaces so the rest of the equation is not cut off or read as a new key.
                     To_Write.Add("RULE EQUATION=" + Get_Data_Without_Special_Chars(Rules[x].Rule_Equation));
