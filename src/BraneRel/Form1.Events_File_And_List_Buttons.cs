@@ -90,7 +90,7 @@ namespace BraneRel
 									One_Py_Rule_Offset += 2;
 									Rule_Results.Event_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
 									One_Py_Rule_Offset += 2;
-									Rule_Results.Rule_Time = (uint)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
+									Rule_Results.Rule_Time = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
 									One_Py_Rule_Offset += 4;
 									Rule_Results.Rule_Counter = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
 									One_Py_Rule_Offset += 2;
@@ -233,7 +233,7 @@ namespace BraneRel
 
 										Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
 										One_Py_Rule_Offset += 2;
-										uint Param_Last_Value = (uint)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
+										uint Param_Last_Value = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
 										One_Py_Rule_Offset += 4;
 										Event_Row = null;
 										Param_Value = Show_Values_In_Hex_Format.Checked == true ? Param_Last_Value.ToString("X") : Param_Last_Value.ToString();
@@ -285,7 +285,7 @@ namespace BraneRel
 
 										Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
 										One_Py_Rule_Offset += 2;
-										uint Param_Last_Value = (uint)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
+										uint Param_Last_Value = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
 										One_Py_Rule_Offset += 4;
 										Event_Row = null;
 										Param_Value = Show_Values_In_Hex_Format.Checked == true ? Param_Last_Value.ToString("X") : Param_Last_Value.ToString();
@@ -462,7 +462,7 @@ namespace BraneRel
 											Temp_ID = "";
 											// For 418 the 5-byte code text goes in the description
 											// column and the ID column stays empty.
-											TruncatedCode = (string)Get_Next_String_Data(Packet_DATA, Rule_Fault_Offset, 5);
+											TruncatedCode = Get_Next_String_Data(Packet_DATA, Rule_Fault_Offset, 5);
 											Rule_Fault_Offset += 5;
 											Fault_Action = (byte)Get_Next_Data(Packet_DATA, Rule_Fault_Offset, 1);
 											Rule_Fault_Offset += 1;
@@ -472,7 +472,7 @@ namespace BraneRel
 										else {
 											uint Fault_ID;
 											byte Language;
-											Fault_ID = (uint)Get_Next_Data(Packet_DATA, Rule_Fault_Offset, 4);
+											Fault_ID = Get_Next_Data(Packet_DATA, Rule_Fault_Offset, 4);
 											Rule_Fault_Offset += 4;
 											Language = (byte)Get_Next_Data(Packet_DATA, Rule_Fault_Offset,1);
 											Rule_Fault_Offset += 1;
@@ -561,15 +561,15 @@ namespace BraneRel
 				int A_Temp = UpperLimit, B_Temp = LowerLimit;
 				Desired_multiple = Convert.ToDouble(this.Parameters_Grid[9, e.RowIndex].Value);
 
-				A_Temp = (ushort)LowerLimit;
-				B_Temp = (ushort)LowerLimit;
+				A_Temp = LowerLimit;
+				B_Temp = LowerLimit;
 				
 				// A runs in the outer loop and both loops stop at the first exact match, so the
 				// smallest A wins. For 2.5 that gives A=5, B=2. With no exact match, up to 998*998
 				// ratios are tried.
-				for (A = (ushort)LowerLimit; (A < UpperLimit) && search == false; A = (ushort)(A + 1)) {// Check all posibilities of A
-					for (B = (ushort)LowerLimit; (B < UpperLimit) && search == false; B = (ushort)(B + 1)) { // Check all posibilities of B
-						double Temp_Multiple = (double)((double)(A) / (double)(B));
+				for (A = LowerLimit; (A < UpperLimit) && search == false; A = (ushort)(A + 1)) {// Check all posibilities of A
+					for (B = LowerLimit; (B < UpperLimit) && search == false; B = (ushort)(B + 1)) { // Check all posibilities of B
+						double Temp_Multiple = (double)A / B;
 						if (Temp_Multiple == Desired_multiple) { //look for precise multiple
 							A_Temp = A;
 							B_Temp = B;
@@ -587,8 +587,8 @@ namespace BraneRel
 						}
 					}
 				}
-				Parameters_Grid[7, e.RowIndex].Value = ((int)A_Temp).ToString();
-				Parameters_Grid[8, e.RowIndex].Value = ((int)B_Temp).ToString();				
+				Parameters_Grid[7, e.RowIndex].Value = A_Temp.ToString();
+				Parameters_Grid[8, e.RowIndex].Value = B_Temp.ToString();				
 			}
 			Update_Params_List();
 		}

@@ -299,7 +299,7 @@ namespace BraneRel
                         if (Find_Escape_Symbol)
                         {
                             Find_Escape_Symbol = false;
-                            Current_Byte = (byte)(Current_Byte - (byte)(0x20));
+                            Current_Byte = (byte)(Current_Byte - 0x20);
                         }
                         else
                         {
