@@ -660,9 +660,8 @@ namespace BraneRel
 						this.Rules_Params_List_Box.Items.RemoveAt(Rule_Pos);
 					}
 					
-					byte localBoolean = (byte)((this.Parameters_Grid.RowCount > 0) ? 1 : 0);
 					// The grid is disabled once its last row is gone.
-					this.Parameters_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Parameters_Grid.Enabled = this.Parameters_Grid.RowCount > 0;
 					Update_Params_List();
 				}
 				else if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Show_Param_Name + " From Parameters List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
@@ -674,8 +673,7 @@ namespace BraneRel
 						this.Rules_Params_List_Box.Items.RemoveAt(Rule_Pos);						
 					}
 					
-					byte localBoolean = (byte)((this.Parameters_Grid.RowCount > 0) ? 1 : 0);
-					this.Parameters_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Parameters_Grid.Enabled = this.Parameters_Grid.RowCount > 0;
 					Update_Params_List();
 				}
 			}
@@ -702,8 +700,7 @@ namespace BraneRel
 					Dont_Show_Message_Before_Delete = false;
 					this.Rules_Grid.Rows.RemoveAt(this.Rules_Grid.CurrentCell.RowIndex);
 
-					byte localBoolean = (byte)((this.Rules_Grid.RowCount > 0) ? 1 : 0);
-					this.Rules_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Rules_Grid.Enabled = this.Rules_Grid.RowCount > 0;
 					Update_Rules_List();
 					// Calling the grid click handler with nulls refreshes the views that depend on
 					// the selected rule.
@@ -712,8 +709,7 @@ namespace BraneRel
 				else if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + Rule_Name + " From Rules List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					this.Rules_Grid.Rows.RemoveAt(this.Rules_Grid.CurrentCell.RowIndex);
 					
-					byte localBoolean = (byte)((this.Rules_Grid.RowCount > 0) ? 1 : 0);
-					this.Rules_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Rules_Grid.Enabled = this.Rules_Grid.RowCount > 0;
 					Update_Rules_List();
 					On_Rules_Grid_Click(null, null);
 				}
@@ -756,8 +752,7 @@ namespace BraneRel
 					Dont_Show_Message_Before_Delete = false;
 					this.Histogram_Grid.Rows.RemoveAt(this.Histogram_Grid.CurrentCell.RowIndex);
 					
-					byte localBoolean = (byte)((this.Histogram_Grid.RowCount > 0) ? 1 : 0);
-					this.Histogram_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Histogram_Grid.Enabled = this.Histogram_Grid.RowCount > 0;
 
 					if (Histo_Index != -1) {
 						this.Histograms_List.RemoveAt(Histo_Index);
@@ -770,8 +765,7 @@ namespace BraneRel
 				else if (MessageBox.Show("Are You Sure That You Want To Delete Histogram " + Histo_Name + " From Rules List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					this.Histogram_Grid.Rows.RemoveAt(this.Histogram_Grid.CurrentCell.RowIndex);
 					
-					byte localBoolean = (byte)((this.Histogram_Grid.RowCount > 0) ? 1 : 0);
-					this.Histogram_Grid.Enabled = localBoolean != 0 ? true : false;
+					this.Histogram_Grid.Enabled = this.Histogram_Grid.RowCount > 0;
 					if (Histo_Index != -1) {
 						this.Histograms_List.RemoveAt(Histo_Index);
 					}
