@@ -210,9 +210,7 @@ namespace BraneRel
 
 										// The row colour follows the message type of the latest
 										// report, whether the row is new or updated.
-										Color Test_Fore_Color;
-										Test_Fore_Color = Get_Parameter_Row_Color_According_To_Message_Type(History_Message_Type);
-										Event_Row.DefaultCellStyle.ForeColor = Test_Fore_Color;
+										Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(History_Message_Type);
 									}
 								}
 								break;
@@ -263,9 +261,7 @@ namespace BraneRel
 											Event_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(History_Message_Type);
 										}
 
-										Color Test_Fore_Color;
-										Test_Fore_Color = Get_Parameter_Row_Color_According_To_Message_Type(426);
-										Event_Row.DefaultCellStyle.ForeColor = Test_Fore_Color;
+										Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(426);
 									}
 								}
 								break;
@@ -315,9 +311,7 @@ namespace BraneRel
 											Event_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(History_Message_Type);
 										}
 
-										Color Test_Fore_Color;
-										Test_Fore_Color = Get_Parameter_Row_Color_According_To_Message_Type(427);
-										Event_Row.DefaultCellStyle.ForeColor = Test_Fore_Color;
+										Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(427);
 									}
 								}
 								break;
@@ -340,7 +334,6 @@ namespace BraneRel
 										ushort Histo_ID;
 										int column;
 										int param;
-										int Total_Lines;
 										Histo_Data = new HistogramDetails();
 
 										Histo_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
@@ -415,8 +408,7 @@ namespace BraneRel
 
 										// The count shown is the number of histogram objects, not
 										// the number of histogram records read.
-										Total_Lines = this.Histograms_Objects_List.Count;		
-										this.Total_Histograms_Event_Count_Label.Text = Total_Lines.ToString();
+										this.Total_Histograms_Event_Count_Label.Text = this.Histograms_Objects_List.Count.ToString();
 									}
 								}
 								break;
@@ -495,8 +487,7 @@ namespace BraneRel
 										// from the line's own time that other grids use.
 										Event_Row.Cells[3].Value = Get_Time_In_Long_Format();
 										Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[Event_Row.Index].Cells[0];
-										int Events_Count = Fault_Codes_Grid.RowCount;
-										Total_Fault_Codes_Count_Label.Text = Events_Count.ToString();
+										Total_Fault_Codes_Count_Label.Text = Fault_Codes_Grid.RowCount.ToString();
 
 										// Only action 0x01 counts as added and is coloured red.
 										// Any other action value is shown as removed.
@@ -625,7 +616,6 @@ namespace BraneRel
 
 		private void Remove_Parameter_Button_Click(System.Object sender, System.EventArgs e)
 		{
-			bool Flag = true;
 			if ((this.Parameters_Grid.CurrentCell != null) && (this.Parameters_Grid.CurrentCell.RowIndex < this.Parameters_Grid.RowCount)) {
 				String Param_Name;
 				String Show_Param_Name;
@@ -649,7 +639,7 @@ namespace BraneRel
 				}
 				// Dont_Show_Message_Before_Delete skips the prompt for one delete only, because it
 				// is reset to false right away.
-				if (Dont_Show_Message_Before_Delete == Flag) {
+				if (Dont_Show_Message_Before_Delete) {
 					Dont_Show_Message_Before_Delete = false;
 					this.Parameters_Grid.Rows.RemoveAt(this.Parameters_Grid.CurrentCell.RowIndex);
 					
@@ -684,7 +674,6 @@ namespace BraneRel
 
 		private void Remove_Rule_Button_Click(System.Object sender, System.EventArgs e)
 		{
-			bool Flag = true;
 			// The rule's name is read from cell 1 and is quoted in the prompt only if it is not
 			// blank.
 			if ((this.Rules_Grid.CurrentCell != null) && (this.Rules_Grid.CurrentCell.RowIndex < this.Rules_Grid.RowCount)) {
@@ -696,7 +685,7 @@ namespace BraneRel
 					Rule_Name += "\"";
 				}
 				// Same one-shot rule for skipping the prompt as with parameters.
-				if (Dont_Show_Message_Before_Delete == Flag) {
+				if (Dont_Show_Message_Before_Delete) {
 					Dont_Show_Message_Before_Delete = false;
 					this.Rules_Grid.Rows.RemoveAt(this.Rules_Grid.CurrentCell.RowIndex);
 
@@ -721,8 +710,6 @@ namespace BraneRel
 
 		private void Remove_Histogram_Button_Click(System.Object sender, System.EventArgs e)
 		{
-			bool Flag = true;
-
 			if ((this.Histogram_Grid.CurrentCell != null) && (this.Histogram_Grid.CurrentCell.RowIndex < this.Histogram_Grid.RowCount)) {
 				
 				String Histo_Name;
@@ -748,7 +735,7 @@ namespace BraneRel
 					Histo_Name = "\"" + Histo_Name;
 					Histo_Name += "\"";
 				}
-				if (Dont_Show_Message_Before_Delete == Flag) {
+				if (Dont_Show_Message_Before_Delete) {
 					Dont_Show_Message_Before_Delete = false;
 					this.Histogram_Grid.Rows.RemoveAt(this.Histogram_Grid.CurrentCell.RowIndex);
 					
@@ -757,9 +744,8 @@ namespace BraneRel
 					if (Histo_Index != -1) {
 						this.Histograms_List.RemoveAt(Histo_Index);
 					}
-					int localCount = this.Histograms_List.Count;
 					// The label shows the list count, not the grid row count.
-					this.Total_Valid_Histograms_Label.Text = localCount.ToString();
+					this.Total_Valid_Histograms_Label.Text = this.Histograms_List.Count.ToString();
 					On_Histogram_Grid_Click(null, null);
 				}
 				else if (MessageBox.Show("Are You Sure That You Want To Delete Histogram " + Histo_Name + " From Rules List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
@@ -769,8 +755,7 @@ namespace BraneRel
 					if (Histo_Index != -1) {
 						this.Histograms_List.RemoveAt(Histo_Index);
 					}
-					int localCount = this.Histograms_List.Count;
-					this.Total_Valid_Histograms_Label.Text = localCount.ToString();
+					this.Total_Valid_Histograms_Label.Text = this.Histograms_List.Count.ToString();
 					On_Histogram_Grid_Click(null, null);
 				}
 			}
