@@ -478,8 +478,8 @@ namespace BraneRel
 										}
 
 										Total_Valid_Lines++;
-										int Rule_Index = Fault_Codes_Grid.Rows.Add();
-										Event_Row = Fault_Codes_Grid.Rows[Rule_Index];
+										int Event_Index = Fault_Codes_Grid.Rows.Add();
+										Event_Row = Fault_Codes_Grid.Rows[Event_Index];
 										Event_Row.Cells[0].Value = Temp_ID;
 										Event_Row.Cells[1].Value = Temp_Description;
 										Event_Row.Cells[2].Value = Temp_Action;
