@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using CAN_Engine_Processor;
 using GLOBAL_PARAMETERS;
 using PARAMETERS;
@@ -560,7 +559,6 @@ namespace BraneRel
         /// and marks the device as connected. It returns false if the frame is not a version reply
         /// or its payload is shorter than 5 bytes.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Version_Information(List<byte> Data_List)
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
@@ -644,7 +642,6 @@ namespace BraneRel
         /// arrives, it parses all buffered parts in the order they came and loads the parameters
         /// into the grid. It returns true only when that last part produced at least one byte.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Can_Engine_Parameters(List<byte> Data_List)
         {
             // A special ack during a load ends the transfer. It is acked back, and false is
@@ -731,7 +728,6 @@ namespace BraneRel
         /// Rules come in the same multi-frame way as parameters. The difference is that each rule
         /// has a variable-length body, which is decoded into an expression object.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Rules(List<byte> Data_List)
         {
             if (ENET3.Is_Special_Ack_Recieved(false) == true)
@@ -841,7 +837,6 @@ namespace BraneRel
         /// Histograms come in the same multi-frame way. Each record is 16 fixed bytes followed by 2
         /// bytes for each connected parameter ID. For example, 3 parameters make a 22-byte record.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Histograms(List<byte> Data_List)
         {
             if (ENET3.Is_Special_Ack_Recieved(false) == true)
@@ -923,7 +918,6 @@ namespace BraneRel
         /// Periodic CAN commands come in the same multi-frame way. Each record is a fixed 20 bytes:
         /// 1 ID, 1 CAN type, 4 header, 1 length, 4 interval, 8 data bytes and 1 dependence ID.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Periodic_Commands(List<byte> Data_List)
         {
             if (ENET3.Is_Special_Ack_Recieved(false) == true)
@@ -996,7 +990,6 @@ namespace BraneRel
         /// Global parameters arrive in a single frame. Decoding the payload is left to
         /// Global_Params_Struct.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Global_Parameters(List<byte> Data_List)
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
@@ -1022,7 +1015,6 @@ namespace BraneRel
         /// communication state before opening the dialog, so the command is not retried while the
         /// dialog is open.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Diagnostic_Message(List<byte> Data_List)
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
@@ -1049,7 +1041,6 @@ namespace BraneRel
         /// Handles the VIN reply, whether the user asked for it or the unit sent it. It needs at
         /// least 17 payload bytes, and every byte is turned into one character.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_VIN_Number_Message(List<byte> Data_List, bool User_Request)
         {
             Message_Parser_Class MessageParserClass = new Message_Parser_Class();
