@@ -208,8 +208,7 @@ namespace BraneRel
                                 Existing_Event_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(Msg_Parsr.Current_Message_Type);
                             }
 
-                            Color Param_Event_Color = Get_Parameter_Row_Color_According_To_Message_Type(Msg_Parsr.Current_Message_Type);
-                            Existing_Event_Row.DefaultCellStyle.ForeColor = Param_Event_Color;
+                            Existing_Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(Msg_Parsr.Current_Message_Type);
                         }
 
                         Parameters_Events_Grid.Refresh();
@@ -280,8 +279,7 @@ namespace BraneRel
                             Existing_Event_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(426);
                         }
 
-                        Color Param_Event_Color = Get_Parameter_Row_Color_According_To_Message_Type(426);
-                        Existing_Event_Row.DefaultCellStyle.ForeColor = Param_Event_Color;
+                        Existing_Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(426);
                     }
 
                     Parameters_Events_Grid.Refresh();
@@ -347,8 +345,7 @@ namespace BraneRel
                             Existing_Event_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(427);
                         }
 
-                        Color Param_Event_Color = Get_Parameter_Row_Color_According_To_Message_Type(427);
-                        Existing_Event_Row.DefaultCellStyle.ForeColor = Param_Event_Color;
+                        Existing_Event_Row.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(427);
                     }
 
                     Parameters_Events_Grid.Refresh();
@@ -549,14 +546,12 @@ namespace BraneRel
                                if (Type == 1)
                                {
                                     //Set Color That Is Diffrent From All Other Colors
-                                    Color Row_Color = Color.Red;
-                                    RowToAdd.DefaultCellStyle.ForeColor = Row_Color;
+                                    RowToAdd.DefaultCellStyle.ForeColor = Color.Red;
                                }
                                else
                                {
                                     //Set Color That Is Diffrent From All Other Colors
-                                    Color Row_Color = Color.GreenYellow;
-                                    RowToAdd.DefaultCellStyle.ForeColor = Row_Color;
+                                    RowToAdd.DefaultCellStyle.ForeColor = Color.GreenYellow;
                                }
                             }
 
@@ -626,8 +621,7 @@ namespace BraneRel
 
                     Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[RowToAdd.Index].Cells[0];
 
-                    Color Row_Color = Color.MediumPurple;
-                    RowToAdd.DefaultCellStyle.BackColor = Row_Color;
+                    RowToAdd.DefaultCellStyle.BackColor = Color.MediumPurple;
 
                     Fault_Codes_Grid.Refresh();
                 }
