@@ -56,7 +56,7 @@ namespace BraneRel
                         {
                             Rule_Result.Rule_ID = (ushort)Get_Next_Data(Rules_Events_Data_List, i, 2); i+=2;
                             Rule_Result.Event_ID = (ushort)Get_Next_Data(Rules_Events_Data_List, i, 2); i += 2;
-                            Rule_Result.Rule_Time = (uint)Get_Next_Data(Rules_Events_Data_List, i, 4); i += 4;
+                            Rule_Result.Rule_Time = Get_Next_Data(Rules_Events_Data_List, i, 4); i += 4;
                             Rule_Result.Rule_Counter = (ushort)Get_Next_Data(Rules_Events_Data_List, i, 2); i += 2;
                             Rule_Result.Rule_Name = Get_Rule_Name_From_Rule_ID(Rule_Result.Rule_ID);
 
@@ -799,7 +799,7 @@ namespace BraneRel
                     DataGridViewComboBoxCell Cell = (DataGridViewComboBoxCell)Commands_To_Send_Grid[2, Cmd_Index];
                     // The CAN type is used as an index into the combo box items, so its value must
                     // be less than the number of items or the lookup throws.
-                    Cell.Value = Cell.Items[(int)Cmd_To_Send.CAN_Type];
+                    Cell.Value = Cell.Items[Cmd_To_Send.CAN_Type];
                 }
                 else //Add new command
                 {
