@@ -637,7 +637,7 @@ namespace BraneRel
         private void Process_Recieved_Version_Upgrade_Message()
         {
             ushort Data_Numer ;
-            IniFile.VERSION_UPGRADE_INI Upgrade_INI_File = new IniFile.VERSION_UPGRADE_INI();
+            VERSION_UPGRADE_INI Upgrade_INI_File = new VERSION_UPGRADE_INI();
 
             if (ENET3.Incoming_Data_Buffer.Count == 4)
             {
