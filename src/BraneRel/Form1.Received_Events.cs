@@ -653,7 +653,7 @@ namespace BraneRel
                                
                 // Block number 65533 starts the upgrade and 65535 ends it; every other number asks
                 // for that data block and moves the progress bar.
-                if (Data_Numer == 65533)
+                if (Data_Numer == VERSION_UPGRADE_INI.BLOCKS_COUNT_REQUEST)
                 {
                     Set_Button_States(true); //We need the ability to stop the upgrade version
                     Status_Label.Text = "Start Version Upgrade";
