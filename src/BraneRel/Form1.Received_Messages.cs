@@ -570,7 +570,6 @@ namespace BraneRel
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
                 if ((MessageParserClass.Try_To_Parse_Message(Data_List, false, false) == true) && (MessageParserClass.Binary_Result_List.Count >= 5))
                 {
-                    string Text;
                     string Device_Type, Board_Version, HW_Version, SW_Version;
                     byte Low_Byte, High_Byte, Type_Byte;
                     // Each version is stored as a high byte and then a low byte. The minor part is
@@ -620,8 +619,7 @@ namespace BraneRel
                         {
                             Board_Version = "VSS";
                         }
-                        Text = " , ";
-                        Version_Status_Label.Text = Board_Version + Text + Device_Type + " " + "SV: " + SW_Version + Text + "HV: " + HW_Version;
+                        Version_Status_Label.Text = Board_Version + " , " + Device_Type + " " + "SV: " + SW_Version + " , " + "HV: " + HW_Version;
                     }
                     else
                     {
@@ -789,8 +787,7 @@ namespace BraneRel
                             {
                                 while (Data_Index < Temp_Msg_List.Count)
                                 {
-                                    byte Value = Temp_Msg_List[Data_Index];
-                                    Temp_Binary_List.Add(Value);
+                                    Temp_Binary_List.Add(Temp_Msg_List[Data_Index]);
                                     Data_Index++;
                                     Temp_Index++;
 
