@@ -33,7 +33,7 @@ namespace BraneRel
                 {
                     Result.Message_Result = Communication_Constants.Port_Connection_Right_Device_True;
                     Result.Text_Result = "The Device Is Connected";
-                    Device_Connection_Status = Communication_Constants.Connected_OK;
+                    Device_Connection_Status = (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED;
                     return (Result);
                 }
                 else
@@ -625,7 +625,7 @@ namespace BraneRel
                     {
                         Version_Status_Label.Text = Device_Type + " " + "SV: " + SW_Version + " , " + "HV: " + HW_Version;
                     }
-                    Device_Connection_Status = Communication_Constants.Connected_OK;
+                    Device_Connection_Status = (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED;
                     Update_Status_Label(true);
                     Set_Button_States(false);
 
