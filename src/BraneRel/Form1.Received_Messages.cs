@@ -811,9 +811,6 @@ namespace BraneRel
                                 New_Rule.Rule_Equation = Temp_Base_Object_Rule_Data.Get_Display_Text();
                                 Temp_Text = Temp_Base_Object_Rule_Data.Get_Binary_Data();
 
-                                // The first assignment is replaced straight away. What is kept is
-                                // the hex form of the binary text.
-                                New_Rule.Rule_Binary_Data_As_Text = Temp_Text;
                                 New_Rule.Rule_Binary_Data_As_Text = Message_Parser_Class.Convert_String_To_Hex(Temp_Text);
 
                                 Temp_Rules_List.Add(New_Rule);
