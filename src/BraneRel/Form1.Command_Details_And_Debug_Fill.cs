@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.IO.Ports;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using GLOBAL_STRUCTS;
@@ -203,7 +202,6 @@ namespace BraneRel
         /// Toggles the port between 9600 and 57600 baud once per request; returns true only when
         /// the port was reopened at the new rate.
         /// </summary>
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         private bool Check_If_Need_To_Change_BaudRate()
         {
             bool result;
@@ -308,7 +306,7 @@ namespace BraneRel
         /// this method's call path.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
