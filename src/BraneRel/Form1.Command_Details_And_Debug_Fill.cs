@@ -17,9 +17,9 @@ using RULES;
 
 namespace BraneRel
 {
-    public partial class Form1 : System.Windows.Forms.Form
+    public partial class Form1 : Form
     {
-        private void Save_Fault_Codes_History_Button_Click(object sender, System.EventArgs e)
+        private void Save_Fault_Codes_History_Button_Click(object sender, EventArgs e)
         {
             // With an empty grid nothing happens at all, not even the dialog.
             if (Fault_Codes_Grid.RowCount > 0)
@@ -32,7 +32,7 @@ namespace BraneRel
                     Save_File_Dlg.DefaultExt = "Log";
                     Save_File_Dlg.FileName = "*.Log";
                     Save_File_Dlg.Filter = "Fault Codes Report Log file(*.Log)|*.Log";
-                    if (Save_File_Dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    if (Save_File_Dlg.ShowDialog() == DialogResult.OK)
                     {
                         // StreamWriter(path) truncates an existing file, so choosing an existing
                         // log replaces its contents rather than appending to it.
@@ -50,14 +50,14 @@ namespace BraneRel
                             streamWriter.WriteLine("Update Time:           " + "\t" + row.Cells[3].Value);
                         }
                         streamWriter.Close();
-                        System.Windows.Forms.MessageBox.Show("Successfuly Finish To Save Fault Codes Report History.", "IData FD Monitor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Successfuly Finish To Save Fault Codes Report History.", "IData FD Monitor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 catch (Exception)
                 {
                     // Any failure while picking, creating or writing the file ends here, and a
                     // partly written file may be left on disk.
-                    System.Windows.Forms.MessageBox.Show("Have Error In File Can't Save Fault Codes Report History.", "IData FD Monitor Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    MessageBox.Show("Have Error In File Can't Save Fault Codes Report History.", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -70,36 +70,36 @@ namespace BraneRel
         {
             // Arb ID zero is the only input that yields null; every other field is read only after
             // this check.
-            uint arbId = System.Convert.ToUInt32(Command_To_Send_Arb_ID_Numeric.Value);
+            uint arbId = Convert.ToUInt32(Command_To_Send_Arb_ID_Numeric.Value);
             Command_To_Send_Details_Object result;
             if (arbId > 0u)
             {
                 var command_To_Send_Details_Object = new Command_To_Send_Details_Object();
-                command_To_Send_Details_Object.Can_Type = System.Convert.ToByte(Command_To_Send_Can_Type_ComboBox.SelectedIndex);
+                command_To_Send_Details_Object.Can_Type = Convert.ToByte(Command_To_Send_Can_Type_ComboBox.SelectedIndex);
                 decimal arbIdValue = this.Command_To_Send_Arb_ID_Numeric.Value;
-                command_To_Send_Details_Object.Arb_ID = System.Convert.ToUInt32(arbIdValue);
+                command_To_Send_Details_Object.Arb_ID = Convert.ToUInt32(arbIdValue);
                 decimal lengthValue = this.Command_To_Send_Length_Numeric.Value;
-                command_To_Send_Details_Object.Length = System.Convert.ToByte(lengthValue);
+                command_To_Send_Details_Object.Length = Convert.ToByte(lengthValue);
                 decimal byte1Value = this.Command_To_Send_Byte_1_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_1 = System.Convert.ToByte(byte1Value);
+                command_To_Send_Details_Object.Data_Byte_1 = Convert.ToByte(byte1Value);
                 decimal byte2Value = this.Command_To_Send_Byte_2_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_2 = System.Convert.ToByte(byte2Value);
+                command_To_Send_Details_Object.Data_Byte_2 = Convert.ToByte(byte2Value);
                 decimal byte3Value = this.Command_To_Send_Byte_3_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_3 = System.Convert.ToByte(byte3Value);
+                command_To_Send_Details_Object.Data_Byte_3 = Convert.ToByte(byte3Value);
                 decimal byte4Value = this.Command_To_Send_Byte_4_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_4 = System.Convert.ToByte(byte4Value);
+                command_To_Send_Details_Object.Data_Byte_4 = Convert.ToByte(byte4Value);
                 decimal byte5Value = this.Command_To_Send_Byte_5_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_5 = System.Convert.ToByte(byte5Value);
+                command_To_Send_Details_Object.Data_Byte_5 = Convert.ToByte(byte5Value);
                 decimal byte6Value = this.Command_To_Send_Byte_6_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_6 = System.Convert.ToByte(byte6Value);
+                command_To_Send_Details_Object.Data_Byte_6 = Convert.ToByte(byte6Value);
                 decimal byte7Value = this.Command_To_Send_Byte_7_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_7 = System.Convert.ToByte(byte7Value);
+                command_To_Send_Details_Object.Data_Byte_7 = Convert.ToByte(byte7Value);
                 decimal byte8Value = this.Command_To_Send_Byte_8_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_8 = System.Convert.ToByte(byte8Value);
+                command_To_Send_Details_Object.Data_Byte_8 = Convert.ToByte(byte8Value);
                 decimal totalRetriesValue = this.Command_To_Send_Total_Retries_Numeric.Value;
-                command_To_Send_Details_Object.Total_Retries = System.Convert.ToUInt16(totalRetriesValue);
+                command_To_Send_Details_Object.Total_Retries = Convert.ToUInt16(totalRetriesValue);
                 decimal timeIntervalValue = this.Command_To_Send_Time_Interval_Numeric.Value;
-                command_To_Send_Details_Object.Time_Interval = System.Convert.ToUInt16(timeIntervalValue);
+                command_To_Send_Details_Object.Time_Interval = Convert.ToUInt16(timeIntervalValue);
                 // XOR is computed last because it is taken from the object after every other field
                 // has been filled in; moving this line up would checksum incomplete data.
                 command_To_Send_Details_Object.XOR = this.Get_Command_To_Send_XOR_Value(command_To_Send_Details_Object);
@@ -330,12 +330,12 @@ namespace BraneRel
         /// <summary>
         /// Replaces the parameter grid with 100 generated parameters, IDs 1 to 100.
         /// </summary>
-        private void Fill_Params_For_Debug(object sender, System.EventArgs e)
+        private void Fill_Params_For_Debug(object sender, EventArgs e)
         {
             this.Parameters_Grid.Rows.Clear();
 
 
-            System.Collections.Generic.List<Parameter_Struct> list = new System.Collections.Generic.List<Parameter_Struct>();
+            List<Parameter_Struct> list = new List<Parameter_Struct>();
             int parameterIndex = 1;
             // negativeOffset runs in step with the index as its negative, from -1 down to -100,
             // and also ends the loop, giving exactly 100 passes.
@@ -385,10 +385,10 @@ namespace BraneRel
         /// Adds 100 generated rules; debounce time runs from 100 to 10000 in steps of 100 and ends
         /// the loop.
         /// </summary>
-        private void Fill_Rules_For_Debug(object sender, System.EventArgs e)
+        private void Fill_Rules_For_Debug(object sender, EventArgs e)
         {
 
-            System.Collections.Generic.List<Rule_Struct> list = new System.Collections.Generic.List<Rule_Struct>();
+            List<Rule_Struct> list = new List<Rule_Struct>();
             int ruleIndex = 1;
             int debounceTime = 100;
             do
@@ -418,7 +418,7 @@ namespace BraneRel
         /// Appends ten histograms, IDs 1 to 10, each tied to the parameter with the same ID as its
         /// main parameter and having one more column than its ID.
         /// </summary>
-        private void Fill_Histograms_For_Debug(object sender, System.EventArgs e)
+        private void Fill_Histograms_For_Debug(object sender, EventArgs e)
         {
             int histogramIndex = 1;
             do
@@ -567,13 +567,13 @@ namespace BraneRel
         /// <summary>
         /// Replaces the periodic commands with ten generated ones, intervals 1000 to 10000 ms.
         /// </summary>
-        private void Fill_Debug_Commands_To_Send(object sender, System.EventArgs e)
+        private void Fill_Debug_Commands_To_Send(object sender, EventArgs e)
         {
             this.Commands_To_Send_Grid.Rows.Clear();
             this.Periodic_Commands_List.Clear();
 
 
-            System.Collections.Generic.List<Period_Cmd_Object> list = new System.Collections.Generic.List<Period_Cmd_Object>();
+            List<Period_Cmd_Object> list = new List<Period_Cmd_Object>();
             byte length = 1;
             byte canType = 0;
             int commandIndex = 1;
@@ -625,7 +625,7 @@ namespace BraneRel
             this.Add_Periodic_Commands_To_Grid(list);
         }
 
-        private void Test_Button_Click(object sender, System.EventArgs e)
+        private void Test_Button_Click(object sender, EventArgs e)
         {
             // Communication state is reset before the test command is queued, so the queued
             // command is not cleared by the reset.
@@ -640,7 +640,7 @@ namespace BraneRel
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show("Have Error In Definitions Can't Send Command.", "IData FD Monitor Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show("Have Error In Definitions Can't Send Command.", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
