@@ -357,15 +357,15 @@ namespace BraneRel
 				MessageBox.Show("You must choose valid Parameter to delete", "IData FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = Convert.ToString((string) this.Histogram_Parameters_Grid.Rows[this.Histogram_Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value);
-			if (text.Trim() != "")
+			string parameterName = Convert.ToString((string) this.Histogram_Parameters_Grid.Rows[this.Histogram_Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value);
+			if (parameterName.Trim() != "")
 			{
 				// The name is quoted only when it is non-blank, so an empty name does not produce
 				// "" in the prompt.
-				text = "\"" + text;
-				text = text + "\"";
+				parameterName = "\"" + parameterName;
+				parameterName = parameterName + "\"";
 			}
-			if (MessageBox.Show(("Are You Sure That You Want To Delete Parameter " + text) + " From Histogram Parameters List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (MessageBox.Show(("Are You Sure That You Want To Delete Parameter " + parameterName) + " From Histogram Parameters List (Local Only) ?", "IData FD Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				this.Histogram_Parameters_Grid.Rows.RemoveAt(this.Histogram_Parameters_Grid.CurrentCell.RowIndex);
 			}
@@ -585,12 +585,12 @@ namespace BraneRel
 				// header row.
 				writer.BaseStream.Position = 0L;
 				writer.WriteLine("Rule ID,Rule Name,Event ID,Rule Total Time,Rule Total Count,Update Time");
-				foreach (DataGridViewRow current in this.Rules_Events_Grid.Rows)
+				foreach (DataGridViewRow row in this.Rules_Events_Grid.Rows)
 				{
 					// Cell values are joined without quoting, so a value that contains a comma
 					// shifts the CSV columns. A null cell becomes an empty field through
 					// string.Concat.
-					object[] lineParts = new object[] { current.Cells[0].Value, ",", current.Cells[1].Value, ",", current.Cells[2].Value, ",", current.Cells[3].Value, ",", current.Cells[4].Value, ",", current.Cells[5].Value };
+					object[] lineParts = new object[] { row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value };
 					writer.WriteLine(string.Concat(lineParts));
 				}
 				writer.Close();
@@ -622,9 +622,9 @@ namespace BraneRel
 				writer.AutoFlush = true;
 				writer.BaseStream.Position = 0L;
 				writer.WriteLine("Parameter ID,Parameter Name,Parameter Type,Parameter Last Value,Update Time,Message Type");
-				foreach (DataGridViewRow current in this.Parameters_Events_Grid.Rows)
+				foreach (DataGridViewRow row in this.Parameters_Events_Grid.Rows)
 				{
-					object[] lineParts = new object[] { current.Cells[0].Value, ",", current.Cells[1].Value, ",", current.Cells[2].Value, ",", current.Cells[3].Value, ",", current.Cells[4].Value, ",", current.Cells[5].Value };
+					object[] lineParts = new object[] { row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value };
 					writer.WriteLine(string.Concat(lineParts));
 				}
 				writer.Close();
