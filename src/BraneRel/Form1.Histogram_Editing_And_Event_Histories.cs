@@ -47,7 +47,7 @@ namespace BraneRel
 					this.Histogram_Settings_GroupBox.Enabled = false;
 					// Send and Load only come back when the device is connected (status 1).
 					// Otherwise they stay disabled after leaving edit mode.
-					if (this.Device_Connection_Status == 1)
+					if (this.Device_Connection_Status == (int) Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 					{
 						this.Send_Histograms_Button.Enabled = true;
 						this.Load_Histograms_Button.Enabled = true;
@@ -81,7 +81,7 @@ namespace BraneRel
 			}
 			// The device budget is strictly below 2700 bytes for all histograms together. A total
 			// of exactly 2700 is rejected.
-			if (totalSize < 2700)
+			if (totalSize < (int) Histogram_Constants.MAXIMUM_DEVICE_RAM_ALLOCATION_FOR_MULTIPLE_HISTOGRAMS_IN_BYTES)
 			{
 				// Edit mode only replaces an existing entry. If no stored histogram has this ID
 				// (for example, the ID text was changed while editing), the save is refused
@@ -95,7 +95,7 @@ namespace BraneRel
 					this.Remove_Histogram_Button.Enabled = true;
 					this.Histogram_Grid.Enabled = true;
 					this.Histogram_Settings_GroupBox.Enabled = false;
-					if (this.Device_Connection_Status == 1)
+					if (this.Device_Connection_Status == (int) Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 					{
 						this.Send_Histograms_Button.Enabled = true;
 						this.Load_Histograms_Button.Enabled = true;
@@ -116,7 +116,7 @@ namespace BraneRel
 				this.Remove_Histogram_Button.Enabled = true;
 				this.Histogram_Grid.Enabled = true;
 				this.Histogram_Settings_GroupBox.Enabled = false;
-				if (this.Device_Connection_Status == 1)
+				if (this.Device_Connection_Status == (int) Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 				{
 					this.Send_Histograms_Button.Enabled = true;
 					this.Load_Histograms_Button.Enabled = true;
