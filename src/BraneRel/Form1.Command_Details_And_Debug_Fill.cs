@@ -76,30 +76,18 @@ namespace BraneRel
             {
                 var command_To_Send_Details_Object = new Command_To_Send_Details_Object();
                 command_To_Send_Details_Object.Can_Type = Convert.ToByte(Command_To_Send_Can_Type_ComboBox.SelectedIndex);
-                decimal arbIdValue = this.Command_To_Send_Arb_ID_Numeric.Value;
-                command_To_Send_Details_Object.Arb_ID = Convert.ToUInt32(arbIdValue);
-                decimal lengthValue = this.Command_To_Send_Length_Numeric.Value;
-                command_To_Send_Details_Object.Length = Convert.ToByte(lengthValue);
-                decimal byte1Value = this.Command_To_Send_Byte_1_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_1 = Convert.ToByte(byte1Value);
-                decimal byte2Value = this.Command_To_Send_Byte_2_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_2 = Convert.ToByte(byte2Value);
-                decimal byte3Value = this.Command_To_Send_Byte_3_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_3 = Convert.ToByte(byte3Value);
-                decimal byte4Value = this.Command_To_Send_Byte_4_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_4 = Convert.ToByte(byte4Value);
-                decimal byte5Value = this.Command_To_Send_Byte_5_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_5 = Convert.ToByte(byte5Value);
-                decimal byte6Value = this.Command_To_Send_Byte_6_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_6 = Convert.ToByte(byte6Value);
-                decimal byte7Value = this.Command_To_Send_Byte_7_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_7 = Convert.ToByte(byte7Value);
-                decimal byte8Value = this.Command_To_Send_Byte_8_Numeric.Value;
-                command_To_Send_Details_Object.Data_Byte_8 = Convert.ToByte(byte8Value);
-                decimal totalRetriesValue = this.Command_To_Send_Total_Retries_Numeric.Value;
-                command_To_Send_Details_Object.Total_Retries = Convert.ToUInt16(totalRetriesValue);
-                decimal timeIntervalValue = this.Command_To_Send_Time_Interval_Numeric.Value;
-                command_To_Send_Details_Object.Time_Interval = Convert.ToUInt16(timeIntervalValue);
+                command_To_Send_Details_Object.Arb_ID = Convert.ToUInt32(this.Command_To_Send_Arb_ID_Numeric.Value);
+                command_To_Send_Details_Object.Length = Convert.ToByte(this.Command_To_Send_Length_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_1 = Convert.ToByte(this.Command_To_Send_Byte_1_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_2 = Convert.ToByte(this.Command_To_Send_Byte_2_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_3 = Convert.ToByte(this.Command_To_Send_Byte_3_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_4 = Convert.ToByte(this.Command_To_Send_Byte_4_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_5 = Convert.ToByte(this.Command_To_Send_Byte_5_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_6 = Convert.ToByte(this.Command_To_Send_Byte_6_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_7 = Convert.ToByte(this.Command_To_Send_Byte_7_Numeric.Value);
+                command_To_Send_Details_Object.Data_Byte_8 = Convert.ToByte(this.Command_To_Send_Byte_8_Numeric.Value);
+                command_To_Send_Details_Object.Total_Retries = Convert.ToUInt16(this.Command_To_Send_Total_Retries_Numeric.Value);
+                command_To_Send_Details_Object.Time_Interval = Convert.ToUInt16(this.Command_To_Send_Time_Interval_Numeric.Value);
                 // XOR is computed last because it is taken from the object after every other field
                 // has been filled in; moving this line up would checksum incomplete data.
                 command_To_Send_Details_Object.XOR = this.Get_Command_To_Send_XOR_Value(command_To_Send_Details_Object);
@@ -143,30 +131,18 @@ namespace BraneRel
                 try
                 {
                     Command_To_Send_Can_Type_ComboBox.SelectedIndex = Data.Can_Type;
-                    decimal arbIdValue = (decimal)Data.Arb_ID;
-                    this.Command_To_Send_Arb_ID_Numeric.Value = arbIdValue;
-                    decimal lengthValue = (decimal)Data.Length;
-                    this.Command_To_Send_Length_Numeric.Value = lengthValue;
-                    decimal byte1Value = (decimal)Data.Data_Byte_1;
-                    this.Command_To_Send_Byte_1_Numeric.Value = byte1Value;
-                    decimal byte2Value = (decimal)Data.Data_Byte_2;
-                    this.Command_To_Send_Byte_2_Numeric.Value = byte2Value;
-                    decimal byte3Value = (decimal)Data.Data_Byte_3;
-                    this.Command_To_Send_Byte_3_Numeric.Value = byte3Value;
-                    decimal byte4Value = (decimal)Data.Data_Byte_4;
-                    this.Command_To_Send_Byte_4_Numeric.Value = byte4Value;
-                    decimal byte5Value = (decimal)Data.Data_Byte_5;
-                    this.Command_To_Send_Byte_5_Numeric.Value = byte5Value;
-                    decimal byte6Value = (decimal)Data.Data_Byte_6;
-                    this.Command_To_Send_Byte_6_Numeric.Value = byte6Value;
-                    decimal byte7Value = (decimal)Data.Data_Byte_7;
-                    this.Command_To_Send_Byte_7_Numeric.Value = byte7Value;
-                    decimal byte8Value = (decimal)Data.Data_Byte_8;
-                    this.Command_To_Send_Byte_8_Numeric.Value = byte8Value;
-                    decimal totalRetriesValue = (decimal)Data.Total_Retries;
-                    this.Command_To_Send_Total_Retries_Numeric.Value = totalRetriesValue;
-                    decimal timeIntervalValue = (decimal)Data.Time_Interval;
-                    this.Command_To_Send_Time_Interval_Numeric.Value = timeIntervalValue;
+                    this.Command_To_Send_Arb_ID_Numeric.Value = Data.Arb_ID;
+                    this.Command_To_Send_Length_Numeric.Value = Data.Length;
+                    this.Command_To_Send_Byte_1_Numeric.Value = Data.Data_Byte_1;
+                    this.Command_To_Send_Byte_2_Numeric.Value = Data.Data_Byte_2;
+                    this.Command_To_Send_Byte_3_Numeric.Value = Data.Data_Byte_3;
+                    this.Command_To_Send_Byte_4_Numeric.Value = Data.Data_Byte_4;
+                    this.Command_To_Send_Byte_5_Numeric.Value = Data.Data_Byte_5;
+                    this.Command_To_Send_Byte_6_Numeric.Value = Data.Data_Byte_6;
+                    this.Command_To_Send_Byte_7_Numeric.Value = Data.Data_Byte_7;
+                    this.Command_To_Send_Byte_8_Numeric.Value = Data.Data_Byte_8;
+                    this.Command_To_Send_Total_Retries_Numeric.Value = Data.Total_Retries;
+                    this.Command_To_Send_Time_Interval_Numeric.Value = Data.Time_Interval;
                 }
                 catch (Exception)
                 {
@@ -180,20 +156,18 @@ namespace BraneRel
         /// </summary>
         private string Update_Command_To_Send()
         {
-            string text = "";
-            string result = text;
+            string result = "";
             Command_To_Send_Details_Object command_To_Send_Details_From_GUI = this.Get_Command_To_Send_Details_From_GUI();
             if (command_To_Send_Details_From_GUI != null)
             {
-                decimal deviceIdValue = this.Device_ID_Numeric.Value;
                 // The device ID is taken from its own field and narrowed to a byte for the
                 // message.
-                result = this.Message_Builder.Prepare_Start_To_Send_Message_Command(command_To_Send_Details_From_GUI, false, (byte)deviceIdValue, false, true);
+                result = this.Message_Builder.Prepare_Start_To_Send_Message_Command(command_To_Send_Details_From_GUI, false, (byte)this.Device_ID_Numeric.Value, false, true);
                 this.Command_To_Send_Result_Command_TextBox.Text = result;
             }
             else
             {
-                this.Command_To_Send_Result_Command_TextBox.Text = text;
+                this.Command_To_Send_Result_Command_TextBox.Text = "";
             }
             return result;
         }
