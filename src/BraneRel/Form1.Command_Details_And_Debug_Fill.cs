@@ -223,8 +223,7 @@ namespace BraneRel
             {
                 var histogram_Details = new HistogramDetails();
                 histogram_Details.Histogram_ID = (ushort)histogramIndex;
-                int histogramNumber = histogramIndex;
-                histogram_Details.Histogram_Name = "Test Histogram # " + histogramNumber.ToString();
+                histogram_Details.Histogram_Name = "Test Histogram # " + histogramIndex.ToString();
                 histogram_Details.Histogram_Total_Columns = (byte)(histogramIndex + 3);
                 histogram_Details.Histogram_Total_Params = 5;
                 int parameterIndex = 1;
@@ -234,8 +233,7 @@ namespace BraneRel
                     // Every parameter of a histogram gets the histogram's own number as its ID;
                     // only the names differ, "Test Parameter # 1" to "# 5".
                     histogram_Parameter.Parameter_ID = (ushort)histogramIndex;
-                    int parameterNumber = parameterIndex;
-                    histogram_Parameter.Parameter_Name = "Test Parameter # " + parameterNumber.ToString();
+                    histogram_Parameter.Parameter_Name = "Test Parameter # " + parameterIndex.ToString();
                     histogram_Details.Histogram_Related_Params_List.Add(histogram_Parameter);
                     parameterIndex++;
                 }
@@ -268,8 +266,7 @@ namespace BraneRel
                 // shows 1 to 10 as the loop proceeds.
                 this.Update_Histograms_Objects_On_GUI();
                 this.Active_Histograms_Panel.Controls.Add(item);
-                int count = this.Histograms_Objects_List.Count;
-                this.Total_Histograms_Event_Count_Label.Text = count.ToString();
+                this.Total_Histograms_Event_Count_Label.Text = this.Histograms_Objects_List.Count.ToString();
                 histogramIndex++;
             }
             while (histogramIndex <= 10);
@@ -317,8 +314,7 @@ namespace BraneRel
             do
             {
                 var parameter_Struct = new Parameter_Struct();
-                int parameterNumber = parameterIndex;
-                parameter_Struct.Parameter_Name = "Test " + parameterNumber.ToString();
+                parameter_Struct.Parameter_Name = "Test " + parameterIndex.ToString();
                 parameter_Struct.Parameter_ID = (ushort)parameterIndex;
                 parameter_Struct.Header_ID = (uint)parameterIndex;
                 parameter_Struct.Start_Bit = 0;
@@ -369,8 +365,7 @@ namespace BraneRel
             {
                 var rule_Struct = new Rule_Struct();
                 rule_Struct.Rule_ID = (ushort)ruleIndex;
-                int ruleNumber = ruleIndex;
-                rule_Struct.Rule_Name = "Test Rule No :" + ruleNumber.ToString();
+                rule_Struct.Rule_Name = "Test Rule No :" + ruleIndex.ToString();
                 // The become-true event ID is the rule number plus 100 and the become-false ID is
                 // the rule number plus 200, so rule 1 uses 101 and 201, rule 100 uses 200 and 300.
                 rule_Struct.Event_ID_When_Rule_Become_True = (ushort)(ruleIndex + 200 - 100);
@@ -561,8 +556,7 @@ namespace BraneRel
                 // The header ID is set equal to the interval, so command 1 uses 1000 and command
                 // 10 uses 10000.
                 period_Cmd_Object.Header_ID = timeInterval;
-                int commandNumber = commandIndex;
-                period_Cmd_Object.Description = "Test Command To Send :" + commandNumber.ToString();
+                period_Cmd_Object.Description = "Test Command To Send :" + commandIndex.ToString();
                 period_Cmd_Object.Length = length;
                 period_Cmd_Object.Time_Interval = timeInterval;
                 // Every data byte of a command holds the same value, 10 for the first command up
