@@ -561,7 +561,7 @@ namespace BraneRel
                 period_Cmd_Object.Time_Interval = timeInterval;
                 // Every data byte of a command holds the same value, 10 for the first command up
                 // to 100 for the tenth; the modulo never wraps within this range.
-                byte dataByte = (byte)((long)dataValue % 255L);
+                byte dataByte = (byte)(dataValue % 255);
                 period_Cmd_Object.Data_Byte_1 = dataByte;
                 period_Cmd_Object.Data_Byte_2 = dataByte;
                 period_Cmd_Object.Data_Byte_3 = dataByte;
