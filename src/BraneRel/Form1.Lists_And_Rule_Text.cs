@@ -12,38 +12,25 @@ namespace BraneRel
 			global::PARAMETERS.Parameter_Struct parameter_Struct = null;
 			this.Params_List.Clear();
 			this.Rules_Params_List_Box.Items.Clear();
-			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Parameters_Grid.Rows).GetEnumerator();
-			try
+			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Parameters_Grid.Rows)
 			{
-				while (enumerator.MoveNext())
+				parameter_Struct = new global::PARAMETERS.Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
+				if (parameter_Struct == null)
 				{
-					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					parameter_Struct = new global::PARAMETERS.Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
-					if (parameter_Struct == null)
-					{
-						global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
-						this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-						global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
-						this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
-					}
-					else
-					{
-						global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
-						this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-						global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
-						this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
-						this.Parameters_Grid[9, dataGridViewRow.Index].Value = this.Get_Parameter_Scaling_Factor((ushort)parameter_Struct.Multiplying, (ushort)parameter_Struct.Divide);
-						this.Params_List.Add(parameter_Struct);
-						this.Rules_Params_List_Box.Items.Add(parameter_Struct.Parameter_Name);
-					}
+					global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
+					global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
 				}
-			}
-			finally
-			{
-				global::System.IDisposable disposable = enumerator as global::System.IDisposable;
-				if (disposable != null)
+				else
 				{
-					disposable.Dispose();
+					global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
+					global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
+					this.Parameters_Grid[9, dataGridViewRow.Index].Value = this.Get_Parameter_Scaling_Factor((ushort)parameter_Struct.Multiplying, (ushort)parameter_Struct.Divide);
+					this.Params_List.Add(parameter_Struct);
+					this.Rules_Params_List_Box.Items.Add(parameter_Struct.Parameter_Name);
 				}
 			}
 			int num = this.Params_List.Count;
@@ -59,36 +46,23 @@ namespace BraneRel
 		{
 			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = null;
 			this.Periodic_Commands_List.Clear();
-			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Commands_To_Send_Grid.Rows).GetEnumerator();
-			try
+			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Commands_To_Send_Grid.Rows)
 			{
-				while (enumerator.MoveNext())
+				period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
+				if (period_Cmd_Object == null)
 				{
-					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
-					if (period_Cmd_Object == null)
-					{
-						global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
-						this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-						global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
-						this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
-					}
-					else
-					{
-						global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
-						this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-						global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
-						this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
-						this.Periodic_Commands_List.Add(period_Cmd_Object);
-					}
+					global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
+					global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
 				}
-			}
-			finally
-			{
-				global::System.IDisposable disposable = enumerator as global::System.IDisposable;
-				if (disposable != null)
+				else
 				{
-					disposable.Dispose();
+					global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
+					global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
+					this.Periodic_Commands_List.Add(period_Cmd_Object);
 				}
 			}
 			int num = this.Periodic_Commands_List.Count;
@@ -585,35 +559,22 @@ namespace BraneRel
 
 		private global::System.Windows.Forms.DataGridViewRow Get_Parameter_Event_Row_From_Parameter_ID(ushort Parameter_ID)
 		{
-			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Parameters_Events_Grid.Rows).GetEnumerator();
-			try
+			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Parameters_Events_Grid.Rows)
 			{
-				while (enumerator.MoveNext())
+				try
 				{
-					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					try
+					// Column 0 holds the parameter ID as hex text. A cell that cannot be
+					// parsed ends the whole search with null, even when a later row would
+					// match.
+					ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
+					if (num == Parameter_ID)
 					{
-						// Column 0 holds the parameter ID as hex text. A cell that cannot be
-						// parsed ends the whole search with null, even when a later row would
-						// match.
-						ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
-						if (num == Parameter_ID)
-						{
-							return dataGridViewRow;
-						}
-					}
-					catch (global::System.Exception)
-					{
-						return null;
+						return dataGridViewRow;
 					}
 				}
-			}
-			finally
-			{
-				global::System.IDisposable disposable = enumerator as global::System.IDisposable;
-				if (disposable != null)
+				catch (global::System.Exception)
 				{
-					disposable.Dispose();
+					return null;
 				}
 			}
 			return null;
@@ -621,35 +582,22 @@ namespace BraneRel
 
 		private global::System.Windows.Forms.DataGridViewRow Get_Rule_Event_Row_From_Rule_ID(ushort Rule_ID, ushort Event_ID)
 		{
-			global::System.Collections.IEnumerator enumerator = ((global::System.Collections.IEnumerable)this.Rules_Events_Grid.Rows).GetEnumerator();
-			try
+			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Rules_Events_Grid.Rows)
 			{
-				while (enumerator.MoveNext())
+				try
 				{
-					global::System.Windows.Forms.DataGridViewRow dataGridViewRow = (global::System.Windows.Forms.DataGridViewRow)enumerator.Current;
-					try
+					// The rule ID in column 0 is decimal, but the event ID in column 2 is hex.
+					// Any parse failure ends the search with null.
+					ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
+					ushort num2 = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
+					if (num == Rule_ID && num2 == Event_ID)
 					{
-						// The rule ID in column 0 is decimal, but the event ID in column 2 is hex.
-						// Any parse failure ends the search with null.
-						ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
-						ushort num2 = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
-						if (num == Rule_ID && num2 == Event_ID)
-						{
-							return dataGridViewRow;
-						}
-					}
-					catch (global::System.Exception)
-					{
-						return null;
+						return dataGridViewRow;
 					}
 				}
-			}
-			finally
-			{
-				global::System.IDisposable disposable = enumerator as global::System.IDisposable;
-				if (disposable != null)
+				catch (global::System.Exception)
 				{
-					disposable.Dispose();
+					return null;
 				}
 			}
 			return null;
