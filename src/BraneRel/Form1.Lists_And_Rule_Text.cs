@@ -1,3 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CAN_Engine_Processor;
+using INCOMING_MESSAGE_PARSER;
+using PARAMETERS;
+using PERIODIC_COMMAND_TO_SEND;
+using RULES;
+
 namespace BraneRel
 {
 	public partial class Form1
@@ -9,24 +19,24 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Params_List()
 		{
-			global::PARAMETERS.Parameter_Struct parameter_Struct = null;
+			Parameter_Struct parameter_Struct = null;
 			this.Params_List.Clear();
 			this.Rules_Params_List_Box.Items.Clear();
-			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Parameters_Grid.Rows)
+			foreach (DataGridViewRow dataGridViewRow in this.Parameters_Grid.Rows)
 			{
-				parameter_Struct = new global::PARAMETERS.Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
+				parameter_Struct = new Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
 				if (parameter_Struct == null)
 				{
-					global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
+					Color color = Color.FromArgb(255, 192, 192);
 					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-					global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
+					Color color2 = Color.Black;
 					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
 				}
 				else
 				{
-					global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
+					Color color3 = Color.FromArgb(64, 64, 64);
 					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-					global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
+					Color color4 = Color.White;
 					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
 					this.Parameters_Grid[9, dataGridViewRow.Index].Value = this.Get_Parameter_Scaling_Factor((ushort)parameter_Struct.Multiplying, (ushort)parameter_Struct.Divide);
 					this.Params_List.Add(parameter_Struct);
@@ -44,23 +54,23 @@ namespace BraneRel
 		/// </summary>
 		private void Update_Periodic_Commands_To_Send_List()
 		{
-			global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object period_Cmd_Object = null;
+			Period_Cmd_Object period_Cmd_Object = null;
 			this.Periodic_Commands_List.Clear();
-			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Commands_To_Send_Grid.Rows)
+			foreach (DataGridViewRow dataGridViewRow in this.Commands_To_Send_Grid.Rows)
 			{
-				period_Cmd_Object = new global::PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
+				period_Cmd_Object = new Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
 				if (period_Cmd_Object == null)
 				{
-					global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(255, 192, 192);
+					Color color = Color.FromArgb(255, 192, 192);
 					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-					global::System.Drawing.Color color2 = global::System.Drawing.Color.Black;
+					Color color2 = Color.Black;
 					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
 				}
 				else
 				{
-					global::System.Drawing.Color color3 = global::System.Drawing.Color.FromArgb(64, 64, 64);
+					Color color3 = Color.FromArgb(64, 64, 64);
 					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-					global::System.Drawing.Color color4 = global::System.Drawing.Color.White;
+					Color color4 = Color.White;
 					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
 					this.Periodic_Commands_List.Add(period_Cmd_Object);
 				}
@@ -91,7 +101,7 @@ namespace BraneRel
 			try
 			{
 				this.SuspendLayout();
-				global::System.Drawing.Point location = default(global::System.Drawing.Point);
+				Point location = default(Point);
 				location.X = 0;
 				location.Y = 50;
 				for (int i = 0; i < this.Histograms_Objects_List.Count; i++)
@@ -101,9 +111,9 @@ namespace BraneRel
 				}
 				this.ResumeLayout();
 			}
-			catch (global::System.Exception)
+			catch (Exception)
 			{
-				global::System.Windows.Forms.MessageBox.Show("ERROR IN CLIENT UPDATE IN GUI - ERROR ID 456 ", "Error");
+				MessageBox.Show("ERROR IN CLIENT UPDATE IN GUI - ERROR ID 456 ", "Error");
 			}
 		}
 
@@ -113,7 +123,7 @@ namespace BraneRel
 		/// 0 when the list is null or the range runs past its end, which cannot be told apart from
 		/// real zero data.
 		/// </summary>
-		private uint Get_Next_Data(global::System.Collections.Generic.List<byte> Data_List, int Start_Pos, int Total_Data_Bytes)
+		private uint Get_Next_Data(List<byte> Data_List, int Start_Pos, int Total_Data_Bytes)
 		{
 			if (Data_List == null || Total_Data_Bytes + Start_Pos - 1 >= Data_List.Count)
 			{
@@ -133,7 +143,7 @@ namespace BraneRel
 		/// Each byte becomes one char with the same code, from 0 to 255. The method returns "" when
 		/// the list is null or the range is out of bounds.
 		/// </summary>
-		private string Get_Next_String_Data(global::System.Collections.Generic.List<byte> Data_List, int Start_Pos, int Total_Data_Bytes)
+		private string Get_Next_String_Data(List<byte> Data_List, int Start_Pos, int Total_Data_Bytes)
 		{
 			if (Data_List == null || Total_Data_Bytes + Start_Pos - 1 >= Data_List.Count)
 			{
@@ -142,7 +152,7 @@ namespace BraneRel
 			string text = "";
 			for (int i = 0; i < Total_Data_Bytes; i++)
 			{
-				text += global::System.Convert.ToChar(Data_List[i + Start_Pos]);
+				text += Convert.ToChar(Data_List[i + Start_Pos]);
 			}
 			return text;
 		}
@@ -163,7 +173,7 @@ namespace BraneRel
 					this.Set_Rule_Result_On_GUI(true, "Have Error!");
 					return;
 				}
-				global::CAN_Engine_Processor.CAN_Engine_Base_Object object_From_Closers_Data = this.Get_Object_From_Closers_Data(text);
+				CAN_Engine_Base_Object object_From_Closers_Data = this.Get_Object_From_Closers_Data(text);
 				if (object_From_Closers_Data == null)
 				{
 					this.Set_Rule_Result_On_GUI(true, "Have Error!");
@@ -182,7 +192,7 @@ namespace BraneRel
 					this.Set_Rule_Result_On_GUI(true, "Have Error! Rule Is Too Long");
 					return;
 				}
-				text2 = global::INCOMING_MESSAGE_PARSER.Message_Parser_Class.Convert_String_To_Hex(text2);
+				text2 = Message_Parser_Class.Convert_String_To_Hex(text2);
 				object_From_Closers_Data.Get_Display_Text();
 				this.Set_Rule_Result_On_GUI(false, text2);
 				return;
@@ -190,16 +200,16 @@ namespace BraneRel
 			this.Set_Rule_Result_On_GUI(false, "");
 		}
 
-		private void Set_Rule_Result_On_GUI([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Is_Error, string Text_Value)
+		private void Set_Rule_Result_On_GUI(bool Is_Error, string Text_Value)
 		{
 			this.Rule_Resut_TextBox.Text = Text_Value;
 			if (Is_Error)
 			{
-				global::System.Drawing.Color red = global::System.Drawing.Color.Red;
+				Color red = Color.Red;
 				this.Rule_Resut_TextBox.ForeColor = red;
 				return;
 			}
-			global::System.Drawing.Color paleGreen = global::System.Drawing.Color.PaleGreen;
+			Color paleGreen = Color.PaleGreen;
 			this.Rule_Resut_TextBox.ForeColor = paleGreen;
 		}
 
@@ -207,7 +217,7 @@ namespace BraneRel
 		/// Loads the equation from column 6 and the compiled result from column 7. With no valid
 		/// current cell, both boxes are cleared.
 		/// </summary>
-		private void On_Rules_Grid_Click(object sender, global::System.Windows.Forms.DataGridViewCellEventArgs e)
+		private void On_Rules_Grid_Click(object sender, DataGridViewCellEventArgs e)
 		{
 			if (this.Rules_Grid.CurrentCell != null && this.Rules_Grid.CurrentCell.RowIndex < this.Rules_Grid.RowCount)
 			{
@@ -219,11 +229,11 @@ namespace BraneRel
 			this.Rule_Resut_TextBox.Text = "";
 		}
 
-		private void Edit_Rule_Button_Click(object sender, global::System.EventArgs e)
+		private void Edit_Rule_Button_Click(object sender, EventArgs e)
 		{
 			if (this.Rules_Grid.CurrentCell == null || this.Rules_Grid.CurrentCell.RowIndex >= this.Rules_Grid.RowCount)
 			{
-				global::System.Windows.Forms.MessageBox.Show("You must choose valid Rule to Update", "MinoNia FD Monitor Error", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
+				MessageBox.Show("You must choose valid Rule to Update", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (this.Rules_Edit_Current_State == 0)
@@ -252,12 +262,12 @@ namespace BraneRel
 			}
 			if (text != "")
 			{
-				global::System.Windows.Forms.DialogResult dialogResult = global::System.Windows.Forms.MessageBox.Show(text, "MinoNia FD Monitor", global::System.Windows.Forms.MessageBoxButtons.RetryCancel, global::System.Windows.Forms.MessageBoxIcon.Hand);
-				global::System.Windows.Forms.DialogResult dialogResult2 = dialogResult;
+				DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+				DialogResult dialogResult2 = dialogResult;
 				// Retry returns without changing anything, so the editor stays in edit state.
 				// Cancel leaves edit state and reloads the boxes from the selected row, which
 				// drops the edited text.
-				if (dialogResult2 == global::System.Windows.Forms.DialogResult.Cancel)
+				if (dialogResult2 == DialogResult.Cancel)
 				{
 					this.Rules_Edit_Current_State = 0;
 					this.Add_Rule_Button.Enabled = true;
@@ -300,7 +310,7 @@ namespace BraneRel
 			}
 		}
 
-		private void Add_Rule_Button_Click(object sender, global::System.EventArgs e)
+		private void Add_Rule_Button_Click(object sender, EventArgs e)
 		{
 			if (this.Add_Rule_Current_State == 0)
 			{
@@ -309,7 +319,7 @@ namespace BraneRel
 				if (this.Rules_List.Count >= 100)
 				{
 					int num = 100;
-					global::System.Windows.Forms.MessageBox.Show("Software Support In Maximum " + num.ToString() + " Rules", "MinoNia FD Monitor Error", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
+					MessageBox.Show("Software Support In Maximum " + num.ToString() + " Rules", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				this.Add_Rule_Button.Text = "Save Rule";
@@ -337,9 +347,9 @@ namespace BraneRel
 				}
 				if (text != "")
 				{
-					global::System.Windows.Forms.DialogResult dialogResult = global::System.Windows.Forms.MessageBox.Show(text, "MinoNia FD Monitor", global::System.Windows.Forms.MessageBoxButtons.RetryCancel, global::System.Windows.Forms.MessageBoxIcon.Hand);
-					global::System.Windows.Forms.DialogResult dialogResult2 = dialogResult;
-					if (dialogResult2 == global::System.Windows.Forms.DialogResult.Cancel)
+					DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+					DialogResult dialogResult2 = dialogResult;
+					if (dialogResult2 == DialogResult.Cancel)
 					{
 						this.Add_Rule_Button.Text = "Add Rule";
 						this.Add_Rule_Current_State = 0;
@@ -367,11 +377,11 @@ namespace BraneRel
 					this.Load_Rules_Button.Enabled = true;
 				}
 				this.Change_Edit_Rule_TextBox_State(false);
-				global::System.Collections.Generic.List<global::RULES.Rule_Struct> list = new global::System.Collections.Generic.List<global::RULES.Rule_Struct>();
-				global::RULES.Rule_Struct rule_Struct = new global::RULES.Rule_Struct();
+				List<Rule_Struct> list = new List<Rule_Struct>();
+				Rule_Struct rule_Struct = new Rule_Struct();
 				// The new ID is one above the highest ID in the grid, so no row holds it.
 				rule_Struct.Rule_ID = 1;
-				foreach (global::System.Windows.Forms.DataGridViewRow row in this.Rules_Grid.Rows)
+				foreach (DataGridViewRow row in this.Rules_Grid.Rows)
 				{
 					ushort rowID;
 					if (ushort.TryParse((string)row.Cells[0].Value, out rowID) && rowID >= rule_Struct.Rule_ID)
@@ -392,29 +402,29 @@ namespace BraneRel
 			}
 		}
 
-		private void Change_Edit_Rule_TextBox_State([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Enable)
+		private void Change_Edit_Rule_TextBox_State(bool Enable)
 		{
 			if (Enable)
 			{
 				this.Edit_Rule_TextBox.ReadOnly = false;
-				global::System.Drawing.Color white = global::System.Drawing.Color.White;
+				Color white = Color.White;
 				this.Edit_Rule_TextBox.BackColor = white;
-				global::System.Drawing.Color black = global::System.Drawing.Color.Black;
+				Color black = Color.Black;
 				this.Edit_Rule_TextBox.ForeColor = black;
-				global::System.Drawing.Color white2 = global::System.Drawing.Color.White;
+				Color white2 = Color.White;
 				this.Rule_Resut_TextBox.BackColor = white2;
-				global::System.Drawing.Color black2 = global::System.Drawing.Color.Black;
+				Color black2 = Color.Black;
 				this.Rule_Resut_TextBox.ForeColor = black2;
 				return;
 			}
 			this.Edit_Rule_TextBox.ReadOnly = true;
-			global::System.Drawing.Color color = global::System.Drawing.Color.FromArgb(64, 64, 64);
+			Color color = Color.FromArgb(64, 64, 64);
 			this.Edit_Rule_TextBox.BackColor = color;
-			global::System.Drawing.Color paleGreen = global::System.Drawing.Color.PaleGreen;
+			Color paleGreen = Color.PaleGreen;
 			this.Edit_Rule_TextBox.ForeColor = paleGreen;
-			global::System.Drawing.Color color2 = global::System.Drawing.Color.FromArgb(64, 64, 64);
+			Color color2 = Color.FromArgb(64, 64, 64);
 			this.Rule_Resut_TextBox.BackColor = color2;
-			global::System.Drawing.Color paleGreen2 = global::System.Drawing.Color.PaleGreen;
+			Color paleGreen2 = Color.PaleGreen;
 			this.Rule_Resut_TextBox.ForeColor = paleGreen2;
 		}
 
@@ -536,43 +546,43 @@ namespace BraneRel
 			}
 		}
 
-		private global::System.Drawing.Color Get_Parameter_Row_Color_According_To_Message_Type(int Message_Type)
+		private Color Get_Parameter_Row_Color_According_To_Message_Type(int Message_Type)
 		{
 			switch (Message_Type)
 			{
 			case 405:
-				return global::System.Drawing.Color.Yellow;
+				return Color.Yellow;
 			case 406:
-				return global::System.Drawing.Color.GreenYellow;
+				return Color.GreenYellow;
 			case 407:
-				return global::System.Drawing.Color.Orange;
+				return Color.Orange;
 			case 414:
-				return global::System.Drawing.Color.PaleGreen;
+				return Color.PaleGreen;
 			case 426:
-				return global::System.Drawing.Color.Red;
+				return Color.Red;
 			case 427:
-				return global::System.Drawing.Color.HotPink;
+				return Color.HotPink;
 			default:
-				return global::System.Drawing.Color.White;
+				return Color.White;
 			}
 		}
 
-		private global::System.Windows.Forms.DataGridViewRow Get_Parameter_Event_Row_From_Parameter_ID(ushort Parameter_ID)
+		private DataGridViewRow Get_Parameter_Event_Row_From_Parameter_ID(ushort Parameter_ID)
 		{
-			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Parameters_Events_Grid.Rows)
+			foreach (DataGridViewRow dataGridViewRow in this.Parameters_Events_Grid.Rows)
 			{
 				try
 				{
 					// Column 0 holds the parameter ID as hex text. A cell that cannot be
 					// parsed ends the whole search with null, even when a later row would
 					// match.
-					ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
+					ushort num = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
 					if (num == Parameter_ID)
 					{
 						return dataGridViewRow;
 					}
 				}
-				catch (global::System.Exception)
+				catch (Exception)
 				{
 					return null;
 				}
@@ -580,22 +590,22 @@ namespace BraneRel
 			return null;
 		}
 
-		private global::System.Windows.Forms.DataGridViewRow Get_Rule_Event_Row_From_Rule_ID(ushort Rule_ID, ushort Event_ID)
+		private DataGridViewRow Get_Rule_Event_Row_From_Rule_ID(ushort Rule_ID, ushort Event_ID)
 		{
-			foreach (global::System.Windows.Forms.DataGridViewRow dataGridViewRow in this.Rules_Events_Grid.Rows)
+			foreach (DataGridViewRow dataGridViewRow in this.Rules_Events_Grid.Rows)
 			{
 				try
 				{
 					// The rule ID in column 0 is decimal, but the event ID in column 2 is hex.
 					// Any parse failure ends the search with null.
-					ushort num = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
-					ushort num2 = global::System.Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
+					ushort num = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
+					ushort num2 = Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
 					if (num == Rule_ID && num2 == Event_ID)
 					{
 						return dataGridViewRow;
 					}
 				}
-				catch (global::System.Exception)
+				catch (Exception)
 				{
 					return null;
 				}
@@ -697,11 +707,11 @@ namespace BraneRel
 			}
 			int selectionStart = this.Edit_Rule_TextBox.SelectionStart;
 			int selectionLength = this.Edit_Rule_TextBox.SelectionLength;
-			global::System.Drawing.Font font = new global::System.Drawing.Font("Microsoft Sans Serif", 8.25f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 177);
+			Font font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 177);
 			int num = -1;
 			this.Edit_Rule_TextBox.SelectionStart = 0;
 			this.Edit_Rule_TextBox.SelectionLength = this.Edit_Rule_TextBox.Text.Length;
-			global::System.Drawing.Color black = global::System.Drawing.Color.Black;
+			Color black = Color.Black;
 			this.Edit_Rule_TextBox.SelectionColor = black;
 			this.Edit_Rule_TextBox.SelectionFont = this.Edit_Rule_TextBox.Font;
 			// Only a bracket directly at the caret is matched. An unmatched bracket leaves num at
@@ -750,12 +760,12 @@ namespace BraneRel
 			{
 				this.Edit_Rule_TextBox.SelectionStart = selectionStart;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
-				global::System.Drawing.Color orangeRed = global::System.Drawing.Color.OrangeRed;
+				Color orangeRed = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionColor = orangeRed;
 				this.Edit_Rule_TextBox.SelectionFont = font;
 				this.Edit_Rule_TextBox.SelectionStart = num;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
-				global::System.Drawing.Color orangeRed2 = global::System.Drawing.Color.OrangeRed;
+				Color orangeRed2 = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionColor = orangeRed2;
 				this.Edit_Rule_TextBox.SelectionFont = font;
 			}
@@ -768,7 +778,6 @@ namespace BraneRel
 		/// must both end at zero. The relative nesting of the two bracket kinds is not checked, so
 		/// "([)]" passes.
 		/// </summary>
-		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 		private bool Check_If_Rules_Data_Is_Valid(string Data)
 		{
 			int num = 0;
@@ -828,9 +837,9 @@ namespace BraneRel
 		/// "[A]", "&gt;" and "(1 + 2)". Text inside brackets, including spaces, stays within its
 		/// part.
 		/// </summary>
-		private global::System.Collections.Generic.List<string> Get_Equation_Parts(string Data)
+		private List<string> Get_Equation_Parts(string Data)
 		{
-			global::System.Collections.Generic.List<string> list = new global::System.Collections.Generic.List<string>();
+			List<string> list = new List<string>();
 			string text = "";
 			int num = 0;
 			int num2 = 0;
@@ -878,14 +887,14 @@ namespace BraneRel
 		/// + c" gives one "+" node with three children, and mixing "+" and "-" at one level returns
 		/// null. An even count also returns null.
 		/// </summary>
-		private global::CAN_Engine_Processor.CAN_Engine_Base_Object Get_Object_From_Closers_Data(string Data)
+		private CAN_Engine_Base_Object Get_Object_From_Closers_Data(string Data)
 		{
-			global::System.Collections.Generic.List<string> equation_Parts = this.Get_Equation_Parts(Data);
+			List<string> equation_Parts = this.Get_Equation_Parts(Data);
 			if (equation_Parts == null)
 			{
 				return null;
 			}
-			global::CAN_Engine_Processor.CAN_Engine_Base_Object result = null;
+			CAN_Engine_Base_Object result = null;
 			if (equation_Parts.Count == 1)
 			{
 				if (equation_Parts[0][0] == '$')
