@@ -27,24 +27,19 @@ namespace BraneRel
 				parameter_Struct = new Parameter_Struct().Get_Parameter_From_Row(dataGridViewRow);
 				if (parameter_Struct == null)
 				{
-					Color color = Color.FromArgb(255, 192, 192);
-					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-					Color color2 = Color.Black;
-					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = Color.FromArgb(255, 192, 192);
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = Color.Black;
 				}
 				else
 				{
-					Color color3 = Color.FromArgb(64, 64, 64);
-					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-					Color color4 = Color.White;
-					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
+					this.Parameters_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = Color.White;
 					this.Parameters_Grid[9, dataGridViewRow.Index].Value = this.Get_Parameter_Scaling_Factor((ushort)parameter_Struct.Multiplying, (ushort)parameter_Struct.Divide);
 					this.Params_List.Add(parameter_Struct);
 					this.Rules_Params_List_Box.Items.Add(parameter_Struct.Parameter_Name);
 				}
 			}
-			int num = this.Params_List.Count;
-			this.Total_Valid_Params_Label.Text = num.ToString();
+			this.Total_Valid_Params_Label.Text = this.Params_List.Count.ToString();
 			this.Parameters_Grid.Refresh();
 		}
 
@@ -61,22 +56,17 @@ namespace BraneRel
 				period_Cmd_Object = new Period_Cmd_Object().Get_Command_To_Send_From_Row(dataGridViewRow);
 				if (period_Cmd_Object == null)
 				{
-					Color color = Color.FromArgb(255, 192, 192);
-					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color;
-					Color color2 = Color.Black;
-					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color2;
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = Color.FromArgb(255, 192, 192);
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = Color.Black;
 				}
 				else
 				{
-					Color color3 = Color.FromArgb(64, 64, 64);
-					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = color3;
-					Color color4 = Color.White;
-					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = color4;
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
+					this.Commands_To_Send_Grid.Rows[dataGridViewRow.Index].DefaultCellStyle.ForeColor = Color.White;
 					this.Periodic_Commands_List.Add(period_Cmd_Object);
 				}
 			}
-			int num = this.Periodic_Commands_List.Count;
-			this.Total_Valid_Commands_Label.Text = num.ToString();
+			this.Total_Valid_Commands_Label.Text = this.Periodic_Commands_List.Count.ToString();
 			this.Commands_To_Send_Grid.Refresh();
 		}
 
@@ -101,9 +91,7 @@ namespace BraneRel
 			try
 			{
 				this.SuspendLayout();
-				Point location = default(Point);
-				location.X = 0;
-				location.Y = 50;
+				Point location = new Point(0, 50);
 				for (int i = 0; i < this.Histograms_Objects_List.Count; i++)
 				{
 					this.Histograms_Objects_List[i].Location = location;
@@ -205,12 +193,10 @@ namespace BraneRel
 			this.Rule_Resut_TextBox.Text = Text_Value;
 			if (Is_Error)
 			{
-				Color red = Color.Red;
-				this.Rule_Resut_TextBox.ForeColor = red;
+				this.Rule_Resut_TextBox.ForeColor = Color.Red;
 				return;
 			}
-			Color paleGreen = Color.PaleGreen;
-			this.Rule_Resut_TextBox.ForeColor = paleGreen;
+			this.Rule_Resut_TextBox.ForeColor = Color.PaleGreen;
 		}
 
 		/// <summary>
@@ -263,11 +249,10 @@ namespace BraneRel
 			if (text != "")
 			{
 				DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
-				DialogResult dialogResult2 = dialogResult;
 				// Retry returns without changing anything, so the editor stays in edit state.
 				// Cancel leaves edit state and reloads the boxes from the selected row, which
 				// drops the edited text.
-				if (dialogResult2 == DialogResult.Cancel)
+				if (dialogResult == DialogResult.Cancel)
 				{
 					this.Rules_Edit_Current_State = 0;
 					this.Add_Rule_Button.Enabled = true;
@@ -348,8 +333,7 @@ namespace BraneRel
 				if (text != "")
 				{
 					DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
-					DialogResult dialogResult2 = dialogResult;
-					if (dialogResult2 == DialogResult.Cancel)
+					if (dialogResult == DialogResult.Cancel)
 					{
 						this.Add_Rule_Button.Text = "Add Rule";
 						this.Add_Rule_Current_State = 0;
@@ -407,25 +391,17 @@ namespace BraneRel
 			if (Enable)
 			{
 				this.Edit_Rule_TextBox.ReadOnly = false;
-				Color white = Color.White;
-				this.Edit_Rule_TextBox.BackColor = white;
-				Color black = Color.Black;
-				this.Edit_Rule_TextBox.ForeColor = black;
-				Color white2 = Color.White;
-				this.Rule_Resut_TextBox.BackColor = white2;
-				Color black2 = Color.Black;
-				this.Rule_Resut_TextBox.ForeColor = black2;
+				this.Edit_Rule_TextBox.BackColor = Color.White;
+				this.Edit_Rule_TextBox.ForeColor = Color.Black;
+				this.Rule_Resut_TextBox.BackColor = Color.White;
+				this.Rule_Resut_TextBox.ForeColor = Color.Black;
 				return;
 			}
 			this.Edit_Rule_TextBox.ReadOnly = true;
-			Color color = Color.FromArgb(64, 64, 64);
-			this.Edit_Rule_TextBox.BackColor = color;
-			Color paleGreen = Color.PaleGreen;
-			this.Edit_Rule_TextBox.ForeColor = paleGreen;
-			Color color2 = Color.FromArgb(64, 64, 64);
-			this.Rule_Resut_TextBox.BackColor = color2;
-			Color paleGreen2 = Color.PaleGreen;
-			this.Rule_Resut_TextBox.ForeColor = paleGreen2;
+			this.Edit_Rule_TextBox.BackColor = Color.FromArgb(64, 64, 64);
+			this.Edit_Rule_TextBox.ForeColor = Color.PaleGreen;
+			this.Rule_Resut_TextBox.BackColor = Color.FromArgb(64, 64, 64);
+			this.Rule_Resut_TextBox.ForeColor = Color.PaleGreen;
 		}
 
 		/// <summary>
@@ -711,8 +687,7 @@ namespace BraneRel
 			int num = -1;
 			this.Edit_Rule_TextBox.SelectionStart = 0;
 			this.Edit_Rule_TextBox.SelectionLength = this.Edit_Rule_TextBox.Text.Length;
-			Color black = Color.Black;
-			this.Edit_Rule_TextBox.SelectionColor = black;
+			this.Edit_Rule_TextBox.SelectionColor = Color.Black;
 			this.Edit_Rule_TextBox.SelectionFont = this.Edit_Rule_TextBox.Font;
 			// Only a bracket directly at the caret is matched. An unmatched bracket leaves num at
 			// -1, so nothing is highlighted.
@@ -760,13 +735,11 @@ namespace BraneRel
 			{
 				this.Edit_Rule_TextBox.SelectionStart = selectionStart;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
-				Color orangeRed = Color.OrangeRed;
-				this.Edit_Rule_TextBox.SelectionColor = orangeRed;
+				this.Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionFont = font;
 				this.Edit_Rule_TextBox.SelectionStart = num;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
-				Color orangeRed2 = Color.OrangeRed;
-				this.Edit_Rule_TextBox.SelectionColor = orangeRed2;
+				this.Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionFont = font;
 			}
 			this.Edit_Rule_TextBox.SelectionStart = selectionStart;
