@@ -117,14 +117,14 @@ namespace BraneRel
 			{
 				return 0u;
 			}
-			uint num = 0u;
+			uint Data_Value = 0u;
 			while (Total_Data_Bytes != 0)
 			{
-				num = ((uint)Data_List[Start_Pos] | num << 8);
+				Data_Value = ((uint)Data_List[Start_Pos] | Data_Value << 8);
 				Start_Pos++;
 				Total_Data_Bytes--;
 			}
-			return num;
+			return Data_Value;
 		}
 
 		/// <summary>
@@ -137,12 +137,12 @@ namespace BraneRel
 			{
 				return "";
 			}
-			string text = "";
+			string Data_String = "";
 			for (int i = 0; i < Total_Data_Bytes; i++)
 			{
-				text += Convert.ToChar(Data_List[i + Start_Pos]);
+				Data_String += Convert.ToChar(Data_List[i + Start_Pos]);
 			}
-			return text;
+			return Data_String;
 		}
 
 		/// <summary>
@@ -155,34 +155,34 @@ namespace BraneRel
 			this.Rule_Resut_TextBox.Text = "";
 			if (!(Data.Trim() == ""))
 			{
-				string text = this.Trim_Data(Data);
-				if (!this.Check_If_Rules_Data_Is_Valid(text))
+				string Trimmed_Data = this.Trim_Data(Data);
+				if (!this.Check_If_Rules_Data_Is_Valid(Trimmed_Data))
 				{
 					this.Set_Rule_Result_On_GUI(true, "Have Error!");
 					return;
 				}
-				CAN_Engine_Base_Object object_From_Closers_Data = this.Get_Object_From_Closers_Data(text);
-				if (object_From_Closers_Data == null)
+				CAN_Engine_Base_Object Rule_Object = this.Get_Object_From_Closers_Data(Trimmed_Data);
+				if (Rule_Object == null)
 				{
 					this.Set_Rule_Result_On_GUI(true, "Have Error!");
 					return;
 				}
-				if (object_From_Closers_Data.Get_Error())
+				if (Rule_Object.Get_Error())
 				{
 					this.Set_Rule_Result_On_GUI(true, "Have Error!");
 					return;
 				}
-				string text2 = object_From_Closers_Data.Get_Binary_Data();
+				string Binary_Data = Rule_Object.Get_Binary_Data();
 				// The limit of 128 applies to the binary text before hex conversion, so the hex
 				// shown for an accepted rule can be longer than 128 characters.
-				if (text2.Length > 128)
+				if (Binary_Data.Length > 128)
 				{
 					this.Set_Rule_Result_On_GUI(true, "Have Error! Rule Is Too Long");
 					return;
 				}
-				text2 = Message_Parser_Class.Convert_String_To_Hex(text2);
-				object_From_Closers_Data.Get_Display_Text();
-				this.Set_Rule_Result_On_GUI(false, text2);
+				Binary_Data = Message_Parser_Class.Convert_String_To_Hex(Binary_Data);
+				Rule_Object.Get_Display_Text();
+				this.Set_Rule_Result_On_GUI(false, Binary_Data);
 				return;
 			}
 			this.Set_Rule_Result_On_GUI(false, "");
@@ -234,21 +234,21 @@ namespace BraneRel
 				this.Change_Edit_Rule_TextBox_State(true);
 				return;
 			}
-			string text = "";
+			string Error_Message = "";
 			// The Finish click rejects the rule when the result box is empty, or when it contains
 			// "Error" as any substring. That includes the "Have Error!" text that Prepare_Rules
 			// writes.
-			if (text == "" && this.Rule_Resut_TextBox.Text == "")
+			if (Error_Message == "" && this.Rule_Resut_TextBox.Text == "")
 			{
-				text = "Empty Rule Could Not Be Added!";
+				Error_Message = "Empty Rule Could Not Be Added!";
 			}
-			if (text == "" && this.Rule_Resut_TextBox.Text.Contains("Error"))
+			if (Error_Message == "" && this.Rule_Resut_TextBox.Text.Contains("Error"))
 			{
-				text = "Invalid Rule Could Not Be Added";
+				Error_Message = "Invalid Rule Could Not Be Added";
 			}
-			if (text != "")
+			if (Error_Message != "")
 			{
-				DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+				DialogResult dialogResult = MessageBox.Show(Error_Message, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
 				// Retry returns without changing anything, so the editor stays in edit state.
 				// Cancel leaves edit state and reloads the boxes from the selected row, which
 				// drops the edited text.
@@ -303,8 +303,8 @@ namespace BraneRel
 				// when the rule is saved.
 				if (this.Rules_List.Count >= 100)
 				{
-					int num = 100;
-					MessageBox.Show("Software Support In Maximum " + num.ToString() + " Rules", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					int Maximum_Rules = 100;
+					MessageBox.Show("Software Support In Maximum " + Maximum_Rules.ToString() + " Rules", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				this.Add_Rule_Button.Text = "Save Rule";
@@ -321,18 +321,18 @@ namespace BraneRel
 			}
 			else
 			{
-				string text = "";
-				if (text == "" && this.Rule_Resut_TextBox.Text == "")
+				string Error_Message = "";
+				if (Error_Message == "" && this.Rule_Resut_TextBox.Text == "")
 				{
-					text = "Empty Rule Could Not Be Added!";
+					Error_Message = "Empty Rule Could Not Be Added!";
 				}
-				if (text == "" && this.Rule_Resut_TextBox.Text.Contains("Error"))
+				if (Error_Message == "" && this.Rule_Resut_TextBox.Text.Contains("Error"))
 				{
-					text = "Invalid Rule Could Not Be Added";
+					Error_Message = "Invalid Rule Could Not Be Added";
 				}
-				if (text != "")
+				if (Error_Message != "")
 				{
-					DialogResult dialogResult = MessageBox.Show(text, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+					DialogResult dialogResult = MessageBox.Show(Error_Message, "MinoNia FD Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
 					if (dialogResult == DialogResult.Cancel)
 					{
 						this.Add_Rule_Button.Text = "Add Rule";
@@ -361,7 +361,7 @@ namespace BraneRel
 					this.Load_Rules_Button.Enabled = true;
 				}
 				this.Change_Edit_Rule_TextBox_State(false);
-				List<Rule_Struct> list = new List<Rule_Struct>();
+				List<Rule_Struct> New_Rules_List = new List<Rule_Struct>();
 				Rule_Struct rule_Struct = new Rule_Struct();
 				// The new ID is one above the highest ID in the grid, so no row holds it.
 				rule_Struct.Rule_ID = 1;
@@ -379,8 +379,8 @@ namespace BraneRel
 				rule_Struct.Debounce_Time = 1;
 				rule_Struct.Rule_Equation = this.Trim_Data(this.Edit_Rule_TextBox.Text);
 				rule_Struct.Rule_Binary_Data_As_Text = this.Rule_Resut_TextBox.Text;
-				list.Add(rule_Struct);
-				this.Add_Rules_To_Grid(list);
+				New_Rules_List.Add(rule_Struct);
+				this.Add_Rules_To_Grid(New_Rules_List);
 				this.On_Rules_Grid_Click(null, null);
 				return;
 			}
@@ -411,23 +411,23 @@ namespace BraneRel
 		/// </summary>
 		private string Trim_Data(string Data)
 		{
-			string text = Data.Trim();
-			string text2 = "";
-			int num = 0;
-			for (int i = 0; i < text.Length; i++)
+			string Trimmed_Text = Data.Trim();
+			string Result = "";
+			int Space_Added = 0;
+			for (int i = 0; i < Trimmed_Text.Length; i++)
 			{
-				if (text[i] != ' ')
+				if (Trimmed_Text[i] != ' ')
 				{
-					text2 += text[i];
-					num = 0;
+					Result += Trimmed_Text[i];
+					Space_Added = 0;
 				}
-				else if (num == 0)
+				else if (Space_Added == 0)
 				{
-					text2 += text[i];
-					num = 1;
+					Result += Trimmed_Text[i];
+					Space_Added = 1;
 				}
 			}
-			return text2;
+			return Result;
 		}
 
 		/// <summary>
@@ -552,8 +552,8 @@ namespace BraneRel
 					// Column 0 holds the parameter ID as hex text. A cell that cannot be
 					// parsed ends the whole search with null, even when a later row would
 					// match.
-					ushort num = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
-					if (num == Parameter_ID)
+					ushort Row_Parameter_ID = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value, 16);
+					if (Row_Parameter_ID == Parameter_ID)
 					{
 						return dataGridViewRow;
 					}
@@ -574,9 +574,9 @@ namespace BraneRel
 				{
 					// The rule ID in column 0 is decimal, but the event ID in column 2 is hex.
 					// Any parse failure ends the search with null.
-					ushort num = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
-					ushort num2 = Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
-					if (num == Rule_ID && num2 == Event_ID)
+					ushort Row_Rule_ID = Convert.ToUInt16((string)dataGridViewRow.Cells[0].Value);
+					ushort Row_Event_ID = Convert.ToUInt16((string)dataGridViewRow.Cells[2].Value, 16);
+					if (Row_Rule_ID == Rule_ID && Row_Event_ID == Event_ID)
 					{
 						return dataGridViewRow;
 					}
@@ -596,28 +596,28 @@ namespace BraneRel
 		/// </summary>
 		private string Get_Fault_Code_Description(ushort Fault_Code)
 		{
-			string text = "";
+			string Fault_Code_Text = "";
 			switch (Fault_Code & 49152)
 			{
 			case 0:
-				text += "P";
+				Fault_Code_Text += "P";
 				break;
 			case 16384:
-				text += "C";
+				Fault_Code_Text += "C";
 				break;
 			case 32768:
-				text += "B";
+				Fault_Code_Text += "B";
 				break;
 			case 49152:
-				text += "U";
+				Fault_Code_Text += "U";
 				break;
 			default:
 				return "Unknown Fault Code";
 			}
-			text += ((ushort)(Fault_Code >> 12 & 3)).ToString("X");
-			text += ((ushort)((ushort)(Fault_Code >> 8) & 15)).ToString("X");
-			text += ((ushort)(Fault_Code >> 4 & 15)).ToString("X");
-			return text + ((ushort)(Fault_Code & 15)).ToString("X");
+			Fault_Code_Text += ((ushort)(Fault_Code >> 12 & 3)).ToString("X");
+			Fault_Code_Text += ((ushort)((ushort)(Fault_Code >> 8) & 15)).ToString("X");
+			Fault_Code_Text += ((ushort)(Fault_Code >> 4 & 15)).ToString("X");
+			return Fault_Code_Text + ((ushort)(Fault_Code & 15)).ToString("X");
 		}
 
 		private string Get_Rule_Name_From_Rule_ID(ushort Rule_ID)
@@ -662,12 +662,12 @@ namespace BraneRel
 		/// </summary>
 		private string Get_Parameter_Scaling_Factor(ushort Multiplying, ushort Divide)
 		{
-			double num = 1.0;
+			double Scaling_Factor = 1.0;
 			if (Multiplying > 0 && Divide > 0)
 			{
-				num = (double)Multiplying / (double)Divide;
+				Scaling_Factor = (double)Multiplying / (double)Divide;
 			}
-			return num.ToString("0.000");
+			return Scaling_Factor.ToString("0.000");
 		}
 
 		/// <summary>
@@ -684,60 +684,60 @@ namespace BraneRel
 			int selectionStart = this.Edit_Rule_TextBox.SelectionStart;
 			int selectionLength = this.Edit_Rule_TextBox.SelectionLength;
 			Font font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 177);
-			int num = -1;
+			int Match_Position = -1;
 			this.Edit_Rule_TextBox.SelectionStart = 0;
 			this.Edit_Rule_TextBox.SelectionLength = this.Edit_Rule_TextBox.Text.Length;
 			this.Edit_Rule_TextBox.SelectionColor = Color.Black;
 			this.Edit_Rule_TextBox.SelectionFont = this.Edit_Rule_TextBox.Font;
-			// Only a bracket directly at the caret is matched. An unmatched bracket leaves num at
-			// -1, so nothing is highlighted.
+			// Only a bracket directly at the caret is matched. An unmatched bracket leaves
+			// Match_Position at -1, so nothing is highlighted.
 			if (selectionStart < this.Edit_Rule_TextBox.Text.Length && this.Edit_Rule_TextBox.Text[selectionStart] == '(')
 			{
-				int num2 = 1;
+				int Depth = 1;
 				for (int i = selectionStart + 1; i < this.Edit_Rule_TextBox.Text.Length; i++)
 				{
 					if (this.Edit_Rule_TextBox.Text[i] == ')')
 					{
-						num2--;
+						Depth--;
 					}
 					else if (this.Edit_Rule_TextBox.Text[i] == '(')
 					{
-						num2++;
+						Depth++;
 					}
-					if (num2 == 0)
+					if (Depth == 0)
 					{
-						num = i;
+						Match_Position = i;
 						break;
 					}
 				}
 			}
 			else if (selectionStart < this.Edit_Rule_TextBox.Text.Length && this.Edit_Rule_TextBox.Text[selectionStart] == ')')
 			{
-				int num3 = 1;
-				for (int num4 = selectionStart - 1; num4 >= 0; num4--)
+				int Depth = 1;
+				for (int i = selectionStart - 1; i >= 0; i--)
 				{
-					if (this.Edit_Rule_TextBox.Text[num4] == '(')
+					if (this.Edit_Rule_TextBox.Text[i] == '(')
 					{
-						num3--;
+						Depth--;
 					}
-					else if (this.Edit_Rule_TextBox.Text[num4] == ')')
+					else if (this.Edit_Rule_TextBox.Text[i] == ')')
 					{
-						num3++;
+						Depth++;
 					}
-					if (num3 == 0)
+					if (Depth == 0)
 					{
-						num = num4;
+						Match_Position = i;
 						break;
 					}
 				}
 			}
-			if (selectionStart != -1 && num != -1)
+			if (selectionStart != -1 && Match_Position != -1)
 			{
 				this.Edit_Rule_TextBox.SelectionStart = selectionStart;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
 				this.Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionFont = font;
-				this.Edit_Rule_TextBox.SelectionStart = num;
+				this.Edit_Rule_TextBox.SelectionStart = Match_Position;
 				this.Edit_Rule_TextBox.SelectionLength = 1;
 				this.Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
 				this.Edit_Rule_TextBox.SelectionFont = font;
@@ -753,32 +753,32 @@ namespace BraneRel
 		/// </summary>
 		private bool Check_If_Rules_Data_Is_Valid(string Data)
 		{
-			int num = 0;
-			int num2 = 0;
+			int Round_Count = 0;
+			int Square_Count = 0;
 			for (int i = 0; i < Data.Length; i++)
 			{
 				if (Data[i] == '(')
 				{
-					num++;
+					Round_Count++;
 				}
 				else if (Data[i] == ')')
 				{
-					num--;
+					Round_Count--;
 				}
 				else if (Data[i] == '[')
 				{
-					num2++;
+					Square_Count++;
 				}
 				else if (Data[i] == ']')
 				{
-					num2--;
+					Square_Count--;
 				}
-				if (num < 0 || num2 < 0)
+				if (Round_Count < 0 || Square_Count < 0)
 				{
 					return false;
 				}
 			}
-			return num == 0 && num2 == 0;
+			return Round_Count == 0 && Square_Count == 0;
 		}
 
 		/// <summary>
@@ -796,12 +796,12 @@ namespace BraneRel
 			{
 				return Data;
 			}
-			string text = Data.Substring(1, Data.Length - 2);
-			if (!this.Check_If_Rules_Data_Is_Valid(text))
+			string Inner_Data = Data.Substring(1, Data.Length - 2);
+			if (!this.Check_If_Rules_Data_Is_Valid(Inner_Data))
 			{
 				return Data;
 			}
-			return text;
+			return Inner_Data;
 		}
 
 		/// <summary>
@@ -812,45 +812,45 @@ namespace BraneRel
 		/// </summary>
 		private List<string> Get_Equation_Parts(string Data)
 		{
-			List<string> list = new List<string>();
-			string text = "";
-			int num = 0;
-			int num2 = 0;
+			List<string> Parts_List = new List<string>();
+			string Current_Part = "";
+			int Round_Count = 0;
+			int Square_Count = 0;
 			Data = this.Remove_Closers(Data);
 			for (int i = 0; i < Data.Length; i++)
 			{
 				if (Data[i] == '(')
 				{
-					num++;
+					Round_Count++;
 				}
 				else if (Data[i] == ')')
 				{
-					num--;
+					Round_Count--;
 				}
 				else if (Data[i] == '[')
 				{
-					num2++;
+					Square_Count++;
 				}
 				else if (Data[i] == ']')
 				{
-					num2--;
+					Square_Count--;
 				}
-				if (num2 > 0)
+				if (Square_Count > 0)
 				{
-					text += Data[i];
+					Current_Part += Data[i];
 				}
 				else
 				{
-					text += Data[i];
-					string text2 = text.Trim();
-					if (num == 0 && text2 != "" && (Data[i] == ' ' || i == Data.Length - 1))
+					Current_Part += Data[i];
+					string Trimmed_Part = Current_Part.Trim();
+					if (Round_Count == 0 && Trimmed_Part != "" && (Data[i] == ' ' || i == Data.Length - 1))
 					{
-						list.Add(text2);
-						text = "";
+						Parts_List.Add(Trimmed_Part);
+						Current_Part = "";
 					}
 				}
 			}
-			return list;
+			return Parts_List;
 		}
 
 		/// <summary>
@@ -872,18 +872,18 @@ namespace BraneRel
 			{
 				if (equation_Parts[0][0] == '$')
 				{
-					int num = equation_Parts[0].IndexOf("(");
-					if (num != -1)
+					int Bracket_Position = equation_Parts[0].IndexOf("(");
+					if (Bracket_Position != -1)
 					{
 						// For "$f(x)" the name is "f" and the argument text is "(x)". The outer
 						// parentheses of that argument are stripped by the recursive call.
-						string function_Name = equation_Parts[0].Substring(1, num - 1);
-						string data2 = equation_Parts[0].Substring(num);
+						string function_Name = equation_Parts[0].Substring(1, Bracket_Position - 1);
+						string Argument_Data = equation_Parts[0].Substring(Bracket_Position);
 						result = this.Get_Function_Object(function_Name);
 						if (result != null)
 						{
 							// A null child from a failed sub-parse is still passed to Add_Child.
-							result.Add_Child(this.Get_Object_From_Closers_Data(data2));
+							result.Add_Child(this.Get_Object_From_Closers_Data(Argument_Data));
 						}
 					}
 				}
