@@ -261,7 +261,7 @@ namespace BraneRel
 					this.Edit_Rule_Button.Text = "Start Edit Rule";
 					// Send and Load are only re-enabled while the device connection status is 1.
 					// Otherwise they stay disabled after editing ends.
-					if (this.Device_Connection_Status == 1)
+					if (this.Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 					{
 						this.Send_Rules_Button.Enabled = true;
 						this.Load_Rules_Button.Enabled = true;
@@ -279,7 +279,7 @@ namespace BraneRel
 				this.Remove_Rule_Button.Enabled = true;
 				this.Rules_Grid.Enabled = true;
 				this.Edit_Rule_Button.Text = "Start Edit Rule";
-				if (this.Device_Connection_Status == 1)
+				if (this.Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 				{
 					this.Send_Rules_Button.Enabled = true;
 					this.Load_Rules_Button.Enabled = true;
@@ -340,7 +340,7 @@ namespace BraneRel
 						this.Remove_Rule_Button.Enabled = true;
 						this.Edit_Rule_Button.Enabled = true;
 						this.Rules_Grid.Enabled = true;
-						if (this.Device_Connection_Status == 1)
+						if (this.Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 						{
 							this.Send_Rules_Button.Enabled = true;
 							this.Load_Rules_Button.Enabled = true;
@@ -355,7 +355,7 @@ namespace BraneRel
 				this.Remove_Rule_Button.Enabled = true;
 				this.Edit_Rule_Button.Enabled = true;
 				this.Rules_Grid.Enabled = true;
-				if (this.Device_Connection_Status == 1)
+				if (this.Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 				{
 					this.Send_Rules_Button.Enabled = true;
 					this.Load_Rules_Button.Enabled = true;
