@@ -120,7 +120,7 @@ namespace BraneRel
 			uint Data_Value = 0u;
 			while (Total_Data_Bytes != 0)
 			{
-				Data_Value = ((uint)Data_List[Start_Pos] | Data_Value << 8);
+				Data_Value = Data_List[Start_Pos] | Data_Value << 8;
 				Start_Pos++;
 				Total_Data_Bytes--;
 			}
@@ -615,7 +615,7 @@ namespace BraneRel
 				return "Unknown Fault Code";
 			}
 			Fault_Code_Text += ((ushort)(Fault_Code >> 12 & 3)).ToString("X");
-			Fault_Code_Text += ((ushort)((ushort)(Fault_Code >> 8) & 15)).ToString("X");
+			Fault_Code_Text += ((ushort)(Fault_Code >> 8 & 15)).ToString("X");
 			Fault_Code_Text += ((ushort)(Fault_Code >> 4 & 15)).ToString("X");
 			return Fault_Code_Text + ((ushort)(Fault_Code & 15)).ToString("X");
 		}

@@ -396,7 +396,7 @@ namespace BraneRel
                             Data_List.RemoveAt( 0 );
                             if( Parameter_Name != "" )
                             {
-                                Temp_Object = new CAN_Engine_CAN_Parameter( (ushort)Temp_Parameter, Parameter_Name );
+                                Temp_Object = new CAN_Engine_CAN_Parameter( Temp_Parameter, Parameter_Name );
                             }
                         }
 
@@ -559,7 +559,7 @@ namespace BraneRel
             {
                 try
                 {
-                    Temp_Object = new CAN_Engine_CAN_Parameter( (ushort)Temp_Parameter, Parameter_Name );
+                    Temp_Object = new CAN_Engine_CAN_Parameter( Temp_Parameter, Parameter_Name );
                 }
                 catch( Exception )
                 {
@@ -817,7 +817,7 @@ namespace BraneRel
                     // than throwing.
                     if( Params_To_Add_List[i].Type < comboCell.Items.Count )
                     {
-                        comboCell.Value = comboCell.Items[(int)Params_To_Add_List[i].Type];
+                        comboCell.Value = comboCell.Items[Params_To_Add_List[i].Type];
                     }
                     else
                     {
@@ -905,7 +905,7 @@ namespace BraneRel
                         int Row = Commands_To_Send_Grid.Rows.Add();
                         DataGridViewRow dr = Commands_To_Send_Grid.Rows[Row];
                         DataGridViewComboBoxCell dgvcmb = (DataGridViewComboBoxCell)dr.Cells[2];
-                        dgvcmb.Value = dgvcmb.Items[(int)Periodic_Commands_To_Add_List[i].CAN_Type];
+                        dgvcmb.Value = dgvcmb.Items[Periodic_Commands_To_Add_List[i].CAN_Type];
 
                         byte Current_ID = Periodic_Commands_To_Add_List[i].ID;
                         dr.Cells[0].Value = Current_ID.ToString();
