@@ -153,7 +153,7 @@ namespace BraneRel
 		private void Prepare_Rules(string Data)
 		{
 			this.Rule_Resut_TextBox.Text = "";
-			if (!(Data.Trim() == ""))
+			if (Data.Trim() != "")
 			{
 				string Trimmed_Data = this.Trim_Data(Data);
 				if (!this.Check_If_Rules_Data_Is_Valid(Trimmed_Data))
@@ -900,7 +900,7 @@ namespace BraneRel
 			{
 				for (int i = 3; i < equation_Parts.Count; i += 2)
 				{
-					if (!(equation_Parts[i] == equation_Parts[1]))
+					if (equation_Parts[i] != equation_Parts[1])
 					{
 						return null;
 					}
