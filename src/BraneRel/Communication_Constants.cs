@@ -11,9 +11,6 @@ namespace BraneRel
         public const byte Port_Connection_Right_Device_Unknown = 2;
         public const byte Port_Connection_Right_Device_False   = 3;
 
-        // Same value as Device_Connection_Status_Enum.DEVICE_IS_CONNECTED.
-        public const int Connected_OK = 1;
-
         public const int Data_Size_1_Byte  = 1;
         public const int Data_Size_2_Bytes = 2;
         public const int Data_Size_4_Bytes = 4;
