@@ -72,28 +72,28 @@ namespace BraneRel
 							if (History_Message_Type == 404) {
 								/* get rules from packet data field */
 								GLOBAL_STRUCTS.Rule_Result_Struct Rule_Results;
-								int One_Py_Rule_Offset;
+								int Packet_Data_Offset;
 
 								// Rule, parameter and histogram records start at offset 1, so byte
 								// 0 of the packet data is never read by them.
-								One_Py_Rule_Offset = 1;
+								Packet_Data_Offset = 1;
 								Rule_Results = new GLOBAL_STRUCTS.Rule_Result_Struct();
 
 								// Each rule record takes 10 bytes: ID 2, event ID 2, time 4,
 								// counter 2. With 21 bytes of packet data, records start at 1 and
 								// 11, and the loop ends at 21.
-								while (One_Py_Rule_Offset < Packet_DATA.Count) {
+								while (Packet_Data_Offset < Packet_DATA.Count) {
 									DataGridViewRow Event_Row;
 									int Event_Index;
 
-									Rule_Results.Rule_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-									One_Py_Rule_Offset += 2;
-									Rule_Results.Event_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-									One_Py_Rule_Offset += 2;
-									Rule_Results.Rule_Time = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
-									One_Py_Rule_Offset += 4;
-									Rule_Results.Rule_Counter = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-									One_Py_Rule_Offset += 2;
+									Rule_Results.Rule_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+									Packet_Data_Offset += 2;
+									Rule_Results.Event_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+									Packet_Data_Offset += 2;
+									Rule_Results.Rule_Time = Get_Next_Data(Packet_DATA, Packet_Data_Offset, 4);
+									Packet_Data_Offset += 4;
+									Rule_Results.Rule_Counter = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+									Packet_Data_Offset += 2;
 									Rule_Results.Rule_Name = Get_Rule_Name_From_Rule_ID(Rule_Results.Rule_ID);
 									Event_Row = null;
 									Total_Valid_Lines++;
@@ -136,25 +136,25 @@ namespace BraneRel
 								case 415:  /* 415 History Local External Integer Type */
 								{
 									GLOBAL_STRUCTS.Param_Result_Struct Parameter_Results;
-									int One_Py_Rule_Offset;
+									int Packet_Data_Offset;
 									
-									One_Py_Rule_Offset = 1;
+									Packet_Data_Offset = 1;
 									Parameter_Results = new GLOBAL_STRUCTS.Param_Result_Struct();
 
 									// A parameter record is 4 header bytes (ID 2, type 1, size 1)
 									// plus a value of 1 or 2 bytes, or 4 bytes for any other size.
 									// For example, size 2 gives a 6-byte record.
-									while (One_Py_Rule_Offset < Packet_DATA.Count) {
+									while (Packet_Data_Offset < Packet_DATA.Count) {
 										DataGridViewRow Event_Row;
 										int Event_Index;
 										string Param_Value;
 
-										Parameter_Results.Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-										One_Py_Rule_Offset += 2;
-										Parameter_Results.Param_Type = (byte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
-										One_Py_Rule_Offset += 1;
-										Parameter_Results.Param_Size = (byte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
-										One_Py_Rule_Offset += 1;
+										Parameter_Results.Param_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+										Packet_Data_Offset += 2;
+										Parameter_Results.Param_Type = (byte)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 1);
+										Packet_Data_Offset += 1;
+										Parameter_Results.Param_Size = (byte)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 1);
+										Packet_Data_Offset += 1;
 										Parameter_Results.Param_Name = Get_Parameter_Name_From_Parameter_ID(Parameter_Results.Param_ID);
 
 										switch (Parameter_Results.Param_Size) {
@@ -162,16 +162,16 @@ namespace BraneRel
 												// The sbyte and short casts sign-extend the value,
 												// so 0xFF with size 1 shows as -1, or as FFFFFFFF in
 												// hex mode.
-												Parameter_Results.Param_Last_Value = (sbyte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
-												One_Py_Rule_Offset += 1;
+												Parameter_Results.Param_Last_Value = (sbyte)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 1);
+												Packet_Data_Offset += 1;
 												break;
 											case 2:
-												Parameter_Results.Param_Last_Value = (short)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-												One_Py_Rule_Offset += 2;
+												Parameter_Results.Param_Last_Value = (short)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+												Packet_Data_Offset += 2;
 												break;
 											default:
-												Parameter_Results.Param_Last_Value = (int)Get_Next_Data(Packet_DATA,One_Py_Rule_Offset,4);
-												One_Py_Rule_Offset += 4;
+												Parameter_Results.Param_Last_Value = (int)Get_Next_Data(Packet_DATA,Packet_Data_Offset,4);
+												Packet_Data_Offset += 4;
 												break;
 										}
 
@@ -217,22 +217,22 @@ namespace BraneRel
 									
 								case 426: /* 426 */
 								{
-									int One_Py_Rule_Offset;
-									One_Py_Rule_Offset = 1;
+									int Packet_Data_Offset;
+									Packet_Data_Offset = 1;
 
 									// Each record takes 6 bytes: a 2-byte ID and a 4-byte unsigned
 									// value. The type column is filled with the fixed type code
 									// 12.
-									while (One_Py_Rule_Offset < Packet_DATA.Count) {
+									while (Packet_Data_Offset < Packet_DATA.Count) {
 										DataGridViewRow Event_Row;
 										int Event_Index;
 										string Param_Value;
 										ushort Param_ID;
 
-										Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-										One_Py_Rule_Offset += 2;
-										uint Param_Last_Value = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
-										One_Py_Rule_Offset += 4;
+										Param_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+										Packet_Data_Offset += 2;
+										uint Param_Last_Value = Get_Next_Data(Packet_DATA, Packet_Data_Offset, 4);
+										Packet_Data_Offset += 4;
 										Event_Row = null;
 										Param_Value = Show_Values_In_Hex_Format.Checked == true ? Param_Last_Value.ToString("X") : Param_Last_Value.ToString();
 										Total_Valid_Lines++;
@@ -268,21 +268,21 @@ namespace BraneRel
 									
 								case 427: /* 427 */
 								{
-									int One_Py_Rule_Offset;
-									One_Py_Rule_Offset = 1;
+									int Packet_Data_Offset;
+									Packet_Data_Offset = 1;
 
 									// Same 6-byte layout as 426, shown with the fixed type code
 									// 13.
-									while (One_Py_Rule_Offset < Packet_DATA.Count) {
+									while (Packet_Data_Offset < Packet_DATA.Count) {
 										DataGridViewRow Event_Row;
 										int Event_Index;
 										string Param_Value;
 										ushort Param_ID;
 
-										Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
-										One_Py_Rule_Offset += 2;
-										uint Param_Last_Value = Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
-										One_Py_Rule_Offset += 4;
+										Param_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
+										Packet_Data_Offset += 2;
+										uint Param_Last_Value = Get_Next_Data(Packet_DATA, Packet_Data_Offset, 4);
+										Packet_Data_Offset += 4;
 										Event_Row = null;
 										Param_Value = Show_Values_In_Hex_Format.Checked == true ? Param_Last_Value.ToString("X") : Param_Last_Value.ToString();
 										Total_Valid_Lines++;
@@ -319,14 +319,14 @@ namespace BraneRel
 								case 409: /* 409 */
 								case 408: /* 408 */
 								{
-									int One_Py_Rule_Offset;
+									int Packet_Data_Offset;
 
-									One_Py_Rule_Offset = 1;
+									Packet_Data_Offset = 1;
 
 									// A histogram record takes 4 + 2*P + C*(4 + 4*P) bytes, where
 									// C is the column count and P the parameter count. With C=2
 									// and P=3 that is 4 + 6 + 2*16 = 42 bytes.
-									while (One_Py_Rule_Offset < Packet_DATA.Count) {
+									while (Packet_Data_Offset < Packet_DATA.Count) {
 										HistogramDetails Histo_Data;
 										HistogramParameter Param_Rec;
 										HistogramColumn Column_Rec;
@@ -336,24 +336,24 @@ namespace BraneRel
 										int param;
 										Histo_Data = new HistogramDetails();
 
-										Histo_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
+										Histo_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
 										Histo_Data.Histogram_ID = Histo_ID;
 										Histo_Data.Histogram_Report_Message_Type = History_Message_Type;
-										One_Py_Rule_Offset += 2;
+										Packet_Data_Offset += 2;
 										Histo_Data.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(Histo_ID);
-										Histo_Data.Histogram_Total_Columns = (byte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
-										One_Py_Rule_Offset += 1;
-										Histo_Data.Histogram_Total_Params = (byte)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 1);
-										One_Py_Rule_Offset += 1;
+										Histo_Data.Histogram_Total_Columns = (byte)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 1);
+										Packet_Data_Offset += 1;
+										Histo_Data.Histogram_Total_Params = (byte)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 1);
+										Packet_Data_Offset += 1;
 
 										// All parameter IDs come before any column data. Each
 										// column then holds its total count followed by one value
 										// per parameter, in the same order.
 										for(param = 0; param < Histo_Data.Histogram_Total_Params; param ++) {
 											Param_Rec = new HistogramParameter();
-											ushort Param_ID = (ushort)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 2);
+											ushort Param_ID = (ushort)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 2);
 											Param_Rec.Parameter_ID = Param_ID;
-											One_Py_Rule_Offset += 2;
+											Packet_Data_Offset += 2;
 											Param_Rec.Parameter_Name = Get_Parameter_Name_From_Parameter_ID(Param_ID);
 											Histo_Data.Histogram_Related_Params_List.Add(Param_Rec);
 										}
@@ -361,12 +361,12 @@ namespace BraneRel
 										for(column = 0; column < Histo_Data.Histogram_Total_Columns; column ++) {
 											Column_Rec = new HistogramColumn();
 											Column_Rec.Column_ID = (byte)column;
-											Column_Rec.Column_Total_Count = (int)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset, 4);
-											One_Py_Rule_Offset += 4;
+											Column_Rec.Column_Total_Count = (int)Get_Next_Data(Packet_DATA, Packet_Data_Offset, 4);
+											Packet_Data_Offset += 4;
 
 											for(param = 0; param < Histo_Data.Histogram_Total_Params; param ++) {
-												Column_Rec.Column_Parameters_Last_Values.Add((int)Get_Next_Data(Packet_DATA, One_Py_Rule_Offset,4));
-												One_Py_Rule_Offset += 4;
+												Column_Rec.Column_Parameters_Last_Values.Add((int)Get_Next_Data(Packet_DATA, Packet_Data_Offset,4));
+												Packet_Data_Offset += 4;
 											}
 
 											Histo_Data.Histogram_Columns_List.Add(Column_Rec);
