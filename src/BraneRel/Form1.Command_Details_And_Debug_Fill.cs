@@ -178,7 +178,6 @@ namespace BraneRel
         /// </summary>
         private bool Check_If_Need_To_Change_BaudRate()
         {
-            bool result;
             if (Is_Can_Change_BaudRate)
             {
                 try
@@ -201,15 +200,13 @@ namespace BraneRel
                     // The request flag is cleared only on success, so after a failure it stays set
                     // and the next call tries again; if Open threw, the port is left closed.
                     Is_Can_Change_BaudRate = false;
-                    result = true;
-                    return result;
+                    return true;
                 }
                 catch (Exception)
                 {
                 }
             }
-            result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -368,7 +365,7 @@ namespace BraneRel
                 rule_Struct.Rule_Name = "Test Rule No :" + ruleIndex.ToString();
                 // The become-true event ID is the rule number plus 100 and the become-false ID is
                 // the rule number plus 200, so rule 1 uses 101 and 201, rule 100 uses 200 and 300.
-                rule_Struct.Event_ID_When_Rule_Become_True = (ushort)(ruleIndex + 200 - 100);
+                rule_Struct.Event_ID_When_Rule_Become_True = (ushort)(ruleIndex + 100);
                 rule_Struct.Event_ID_When_Rule_Become_False = (ushort)(ruleIndex + 200);
                 rule_Struct.Debounce_Time = (ushort)debounceTime;
                 // Every rule shares the same equation and the same binary text; only ID, name,
@@ -574,14 +571,14 @@ namespace BraneRel
                 period_Cmd_Object.Dependence_Cmd_ID = (byte)(commandIndex - 1);
                 list.Add(period_Cmd_Object);
                 // Length cycles 1 to 8 and back to 1, so the ninth command has length 1 again.
-                length = (byte)((uint)length + 1u);
-                if ((uint)length > 8u)
+                length = (byte)(length + 1);
+                if (length > 8)
                 {
                     length = 1;
                 }
                 // CAN type cycles 0, 1, 2, 3 and back to 0.
-                canType = (byte)((uint)canType + 1u);
-                if ((uint)canType >= 4u)
+                canType = (byte)(canType + 1);
+                if (canType >= 4)
                 {
                     canType = 0;
                 }

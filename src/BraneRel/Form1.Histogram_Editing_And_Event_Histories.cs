@@ -290,11 +290,10 @@ namespace BraneRel
 
 		private void Add_Main_Parameter_To_Histogram_Button_Click(object sender, EventArgs e)
 		{
-			bool approved = true;
 			Show_Simple_Params_Dlg paramsDialog = new Show_Simple_Params_Dlg(this.Params_List);
 			// The dialog reports approval through User_Click_On_Approve_Button together with a
 			// Cancel result. Both conditions are needed to accept the choice.
-			if ((paramsDialog.ShowDialog(this) == DialogResult.Cancel) && (paramsDialog.User_Click_On_Approve_Button == approved))
+			if ((paramsDialog.ShowDialog(this) == DialogResult.Cancel) && paramsDialog.User_Click_On_Approve_Button)
 			{
 				ushort chosenParamID = paramsDialog.Choosen_Param_ID;
 				// 0xFFFF from the dialog means no parameter was chosen.
@@ -307,7 +306,6 @@ namespace BraneRel
 
 		private void Add_Related_Parameter_To_Histogram_Button_Click(object sender, EventArgs e)
 		{
-			bool approved = true;
 			// At most 5 linked parameters per histogram. This limit also bounds the per-parameter
 			// term of the memory size calculation.
 			if (this.Histogram_Parameters_Grid.RowCount >= 5)
@@ -316,7 +314,7 @@ namespace BraneRel
 				return;
 			}
 			Show_Simple_Params_Dlg paramsDialog = new Show_Simple_Params_Dlg(this.Params_List);
-			if ((paramsDialog.ShowDialog(this) != DialogResult.Cancel) || (paramsDialog.User_Click_On_Approve_Button != approved))
+			if ((paramsDialog.ShowDialog(this) != DialogResult.Cancel) || !paramsDialog.User_Click_On_Approve_Button)
 			{
 				return;
 			}
@@ -434,19 +432,12 @@ namespace BraneRel
 
 		private string Get_Time_In_Long_Format()
 		{
-			string str = "";
-			str = str + DateTime.Now.Hour.ToString("00");
-			str = str + ":";
-			str = str + DateTime.Now.Minute.ToString("00");
-			str = str + ":";
-			str = str + DateTime.Now.Second.ToString("00");
-			str = str + ":";
-			return (str + DateTime.Now.Millisecond.ToString("000"));
+			return DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00") + ":"
+				+ DateTime.Now.Second.ToString("00") + ":" + DateTime.Now.Millisecond.ToString("000");
 		}
 
 		private void On_Parameter_Header_ID_Double_Click(object sender, DataGridViewCellEventArgs e)
 		{
-			bool approved = true;
 			// Column 2 holds the header ID in hex. Columns 5 and 6 hold the start bit and bit
 			// count, and unparsable values fall back to 0.
 			if ((e.RowIndex != -1) && (e.ColumnIndex == 2))
@@ -491,7 +482,7 @@ namespace BraneRel
 				this.Parameters_Grid.EndEdit();
 				if (headerDialog.ShowDialog(this) == DialogResult.Cancel)
 				{
-					if (headerDialog.User_Click_On_Approve_Button == approved)
+					if (headerDialog.User_Click_On_Approve_Button)
 					{
 						uint resultID = headerDialog.Result_ID;
 						if (resultID != uint.MaxValue)
@@ -590,8 +581,7 @@ namespace BraneRel
 					// Cell values are joined without quoting, so a value that contains a comma
 					// shifts the CSV columns. A null cell becomes an empty field through
 					// string.Concat.
-					object[] lineParts = new object[] { row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value };
-					writer.WriteLine(string.Concat(lineParts));
+					writer.WriteLine(string.Concat(row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value));
 				}
 				writer.Close();
 				MessageBox.Show("Successfuly Finish To Save Rules Events History.", "IData FD Monitor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -624,8 +614,7 @@ namespace BraneRel
 				writer.WriteLine("Parameter ID,Parameter Name,Parameter Type,Parameter Last Value,Update Time,Message Type");
 				foreach (DataGridViewRow row in this.Parameters_Events_Grid.Rows)
 				{
-					object[] lineParts = new object[] { row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value };
-					writer.WriteLine(string.Concat(lineParts));
+					writer.WriteLine(string.Concat(row.Cells[0].Value, ",", row.Cells[1].Value, ",", row.Cells[2].Value, ",", row.Cells[3].Value, ",", row.Cells[4].Value, ",", row.Cells[5].Value));
 				}
 				writer.Close();
 				MessageBox.Show("Successfuly Finish To Save Parameters Values Report History.", "IData FD Monitor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
