@@ -340,7 +340,7 @@ using ENET3_Manage;
         #region Start Communication Logic Functions
 
         /// <summary>
-        /// md_Communicaion_Timer_Process (Communication Logic)
+        /// Communication timer tick (Communication Logic)
         /// </summary>
         private void On_Communication_Timer_Tick(object sender, EventArgs e)
         {
