@@ -259,7 +259,7 @@ namespace BraneRel
 					this.Remove_Rule_Button.Enabled = true;
 					this.Rules_Grid.Enabled = true;
 					this.Edit_Rule_Button.Text = "Start Edit Rule";
-					// Send and Load are only re-enabled while the device connection status is 1.
+					// Send and Load are only re-enabled while the device is connected.
 					// Otherwise they stay disabled after editing ends.
 					if (this.Device_Connection_Status == (int)Device_Connection_Status_Enum.DEVICE_IS_CONNECTED)
 					{
@@ -303,8 +303,7 @@ namespace BraneRel
 				// when the rule is saved.
 				if (this.Rules_List.Count >= 100)
 				{
-					int Maximum_Rules = 100;
-					MessageBox.Show("Software Support In Maximum " + Maximum_Rules.ToString() + " Rules", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show("Software Support In Maximum " + 100 + " Rules", "MinoNia FD Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				this.Add_Rule_Button.Text = "Save Rule";
